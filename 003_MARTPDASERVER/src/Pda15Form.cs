@@ -1,0 +1,54 @@
+using System;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+using System.Drawing;
+
+namespace MART_PDA_SERVER
+{
+    /// <summary>
+    /// Terminal window for key "PDA_15". All behaviour lives in MainForm.InitialSetting and runs on
+    /// Load.
+    /// </summary>
+    public class Pda15Form : MainForm
+    {
+        private System.ComponentModel.IContainer components = null;
+        BasicModul basicModul = new BasicModul();
+        private string gubunKey = "PDA_15";
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // Pda15Form
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(284, 264);
+            this.Name = "Pda15Form";
+            this.Text = "Pda15Form";
+            this.Load += new System.EventHandler(this.Pda15Form_Load);
+            this.ResumeLayout(false);
+
+        }
+
+        public Pda15Form()
+        {
+            InitializeComponent();
+        }
+
+        private void Pda15Form_Load(object sender, EventArgs e)
+        {
+            // Setup waits for Load so the designer layout is already applied.
+            InitialSetting(gubunKey);
+        }
+    }
+}

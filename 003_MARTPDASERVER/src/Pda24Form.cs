@@ -1,0 +1,53 @@
+using System;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+using System.Drawing;
+
+namespace MART_PDA_SERVER
+{
+    /// <summary>
+    /// Terminal window for key "PDA_24". All behaviour lives in MainForm.InitialSetting and runs on
+    /// Load.
+    /// </summary>
+    public class Pda24Form : MainForm
+    {
+        BasicModul basicModul = new BasicModul();
+        private string gubunKey= "PDA_24";
+        private System.ComponentModel.IContainer components = null;
+        public Pda24Form()
+        {
+            InitializeComponent();
+        }
+
+        private void Pda24Form_Load(object sender, EventArgs e)
+        {
+            // Setup waits for Load so the designer layout is already applied.
+            InitialSetting(gubunKey);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // Pda24Form
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(284, 262);
+            this.Name = "Pda24Form";
+            this.Text = "Pda24Form";
+            this.Load += new System.EventHandler(this.Pda24Form_Load);
+            this.ResumeLayout(false);
+
+        }
+    }
+}

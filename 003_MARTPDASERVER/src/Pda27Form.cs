@@ -1,0 +1,53 @@
+using System;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+using System.Drawing;
+
+namespace MART_PDA_SERVER
+{
+    /// <summary>
+    /// Terminal window for key "PDA_27". All behaviour lives in MainForm.InitialSetting and runs on
+    /// Load.
+    /// </summary>
+    public class Pda27Form : MainForm
+    {
+        BasicModul basicModul = new BasicModul();
+        private string gubunKey = "PDA_27";
+        private System.ComponentModel.IContainer components = null;
+        public Pda27Form()
+        {
+            InitializeComponent();
+        }
+
+        private void Pda27Form_Load(object sender, EventArgs e)
+        {
+            // Setup waits for Load so the designer layout is already applied.
+            InitialSetting(gubunKey);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // Pda27Form
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(284, 262);
+            this.Name = "Pda27Form";
+            this.Text = "Pda27Form";
+            this.Load += new System.EventHandler(this.Pda27Form_Load);
+            this.ResumeLayout(false);
+
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+using System.Drawing;
+
+namespace MART_PDA_SERVER
+{
+    /// <summary>
+    /// Terminal window for key "PDA_30". All behaviour lives in MainForm.InitialSetting and runs on
+    /// Load.
+    /// </summary>
+    public class Pda30Form : MainForm
+    {
+        private System.ComponentModel.IContainer components = null;
+        BasicModul basicModul = new BasicModul();
+        private string gubunKey = "PDA_30";
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // Pda30Form
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(284, 262);
+            this.Name = "Pda30Form";
+            this.Text = "Pda30Form";
+            this.Load += new System.EventHandler(this.Pda30Form_Load);
+            this.ResumeLayout(false);
+
+        }
+
+        public Pda30Form()
+        {
+            InitializeComponent();
+        }
+
+        private void Pda30Form_Load(object sender, EventArgs e)
+        {
+            // Setup waits for Load so the designer layout is already applied.
+            InitialSetting(gubunKey);
+        }
+    }
+}
