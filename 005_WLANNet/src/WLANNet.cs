@@ -57,7 +57,7 @@ namespace WLANNet
             for (int i = 0; i < struWlanSsidList.count; i++)
             {
                 // 从内存读取WLAN_SSID
-                System.IntPtr ptr = new System.IntPtr(((System.IntPtr)(struWlanSsidList.SSID_list)).ToInt32() + i * System.Runtime.InteropServices.Marshal.SizeOf(struSsid));
+                System.IntPtr ptr = new System.IntPtr(((System.IntPtr)(struWlanSsidList.SSID_list)).ToInt64() + i * System.Runtime.InteropServices.Marshal.SizeOf(struSsid));
 
                 System.Runtime.InteropServices.Marshal.PtrToStructure(ptr, struSsid);
 
@@ -93,7 +93,7 @@ namespace WLANNet
             {
                 // This uses the same stride rule as the BSSID list: base + i *
                 // SizeOf(WLAN_CONFIG_NAME).
-                System.IntPtr ptr = new System.IntPtr(((System.IntPtr)(struWlanConfigList.m_ConfigName)).ToInt32() + i * System.Runtime.InteropServices.Marshal.SizeOf(struConfig));
+                System.IntPtr ptr = new System.IntPtr(((System.IntPtr)(struWlanConfigList.m_ConfigName)).ToInt64() + i * System.Runtime.InteropServices.Marshal.SizeOf(struConfig));
 
                 System.Runtime.InteropServices.Marshal.PtrToStructure(ptr, struConfig);
 

@@ -28,13 +28,13 @@ namespace WlanUtilCF
         [DllImport("WlanUtil.dll")]
         private static extern int MCGetLinkSpeed();
 
-        [DllImport("WlanUtil.dll")]
+        [DllImport("WlanUtil.dll", CharSet = CharSet.Unicode)]
         private static extern int MCGetAdapterName(char[] szAdapter);
         [DllImport("WlanUtil.dll")]
         private static extern int MCGetBssid(
                                              byte[] bssid
                                              );
-        [DllImport("WlanUtil.dll")]
+        [DllImport("WlanUtil.dll", CharSet = CharSet.Unicode)]
         private static extern int MCGetSsidName(char[] szSsid);
 
         [DllImport("WlanUtil.dll")]
@@ -57,7 +57,7 @@ namespace WlanUtilCF
         [DllImport("WlanUtil.dll")]
         private static extern int MCDelBSListcf();
 
-        [DllImport("WlanUtil.dll")]
+        [DllImport("WlanUtil.dll", CharSet = CharSet.Unicode)]
         private static extern int MCGetBSListcf(
                                                 byte[] uszMac,
                                                 char[] szSsid,
