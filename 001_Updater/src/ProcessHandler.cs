@@ -35,6 +35,7 @@ namespace Updater
 
         #region Class ProcessInfo
 
+        [StructLayout(LayoutKind.Sequential)]
         private class ProcessInfo
         {
             public IntPtr hProcess = IntPtr.Zero;

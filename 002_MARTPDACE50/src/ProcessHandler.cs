@@ -8,6 +8,7 @@ namespace MART_PDA_CE50
 		/// Declared as a class so it marshals by reference, letting the native call fill these
 		/// fields.
 		/// </summary>
+		[StructLayout(LayoutKind.Sequential)]
 		class ProcessInfo   
 		{   
 			public IntPtr hProcess = IntPtr.Zero;   

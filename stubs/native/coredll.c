@@ -125,8 +125,8 @@ void *CreateProcess(const char *image, const char *cmdLine, void *pa, void *ta, 
     for (char *p = path; *p; p++) if (*p == '\\') *p = '/';
     size_t n = strlen(path);
     if (n < 4 || strcasecmp(path + n - 4, ".exe") != 0) strncat(path, ".exe", sizeof(path) - n - 1);
-    if (access(path, R_OK) != 0) { errno = 2; return NULL; }
     stub_log("CreateProcess %s %s", path, cmdLine ? cmdLine : "");
+    if (access(path, R_OK) != 0) { errno = 2; return NULL; }
     pid_t pid = fork();
     if (pid < 0) return NULL;
     if (pid == 0) {
