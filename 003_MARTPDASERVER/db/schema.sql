@@ -56,7 +56,7 @@ CREATE TABLE MS_SAWON (
 CREATE TABLE MS_GOODS (
   CD_STORE varchar(10), CD_GOODS varchar(20), NM_GOODS varchar(100), NM_GOODS_SHORT varchar(100),
   DS_GOODS varchar(1), YN_DC varchar(1), YN_POINT varchar(1), DS_STOCK varchar(1), CD_GOODS_T varchar(20),
-  QTY_NEPUM numeric(15,2) DEFAULT 1, NM_SPEC varchar(100), NM_UNIT varchar(50), CD_POSITION varchar(20),
+  QTY_NEPUM int DEFAULT 1, NM_SPEC varchar(100), NM_UNIT varchar(50), CD_POSITION varchar(20),
   CD_TRDPL varchar(20), CD_CLASS varchar(20), PR_BUY numeric(15,2), PR_SALE numeric(15,0),
   PR_SALE_PROFIT numeric(7,2), DS_TAX varchar(1), QTY_SAFETY numeric(15,2), CD_BOTTLE varchar(20),
   CD_THROW varchar(20), RATE_INCENTIVES numeric(5,2), YN_PRICEFIX varchar(1), YN_SALEEND varchar(1),

@@ -50,7 +50,7 @@ CREATE FUNCTION len(text) RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT leng
 -- '+' between strings
 CREATE OPERATOR + (LEFTARG = text, RIGHTARG = text, FUNCTION = textcat);
 
--- Comparisons of a string with a number or a date convert the string, as T-SQL does
+-- Arithmetic and comparisons of a string with a number or a date convert the string, as T-SQL does
 DO $$
 DECLARE op text; t text;
 BEGIN
@@ -63,6 +63,12 @@ BEGIN
       EXECUTE format('CREATE OPERATOR %s (LEFTARG = text, RIGHTARG = %s, FUNCTION = tsql_cmp_%s_%s)', op, t, t, md5(op));
       EXECUTE format('CREATE OPERATOR %s (LEFTARG = %s, RIGHTARG = text, FUNCTION = tsql_cmp_%s_%s)', op, t, t, md5(op || 'r'));
     END LOOP;
+  END LOOP;
+  FOREACH op IN ARRAY ARRAY['+', '-', '*', '/'] LOOP
+    EXECUTE format('CREATE FUNCTION tsql_num_%s(text, numeric) RETURNS numeric LANGUAGE sql IMMUTABLE AS ''SELECT $1::numeric %s $2''', md5(op), op);
+    EXECUTE format('CREATE FUNCTION tsql_num_%s(numeric, text) RETURNS numeric LANGUAGE sql IMMUTABLE AS ''SELECT $1 %s $2::numeric''', md5(op || 'r'), op);
+    EXECUTE format('CREATE OPERATOR %s (LEFTARG = text, RIGHTARG = numeric, FUNCTION = tsql_num_%s)', op, md5(op));
+    EXECUTE format('CREATE OPERATOR %s (LEFTARG = numeric, RIGHTARG = text, FUNCTION = tsql_num_%s)', op, md5(op || 'r'));
   END LOOP;
 END $$;
 

@@ -47,7 +47,14 @@ namespace SqlServer
                     byte type, status;
                     byte[] msg = ReadMessage(out type, out status);
                     if (msg == null) break;
-                    // A pooled connection handed out again asks to be reset first.
+                    // A pooled connection handed out again asks to be reset first; a PostgreSQL
+                    // connection lost meanwhile is opened anew.
+                    if (pg != null && (pg.FullState & System.Data.ConnectionState.Broken) != 0)
+                    {
+                        pg.Dispose(); tx = null;
+                        pg = new NpgsqlConnection(pgConnectionString);
+                        pg.Open();
+                    }
                     if ((status & 0x18) != 0 && tx != null) { tx.Rollback(); tx = null; }
                     switch (type)
                     {
