@@ -1,0 +1,36 @@
+using System;
+using System.IO;
+
+namespace MART_PDA_SERVER
+{
+    /// <summary>
+    /// Text file writer for the logs, as the PDA's FileTools: appends in Encoding.Default.
+    /// </summary>
+    public class FileTools
+    {
+        private FileStream myStream;
+        private StreamWriter myWriter;
+
+        public void WriteOpen(String FileName)
+        {
+            String tmpFilePath = "";
+            int spot = FileName.LastIndexOf("\\");
+            if (spot >= 0)
+                tmpFilePath = FileName.Substring(0, spot + 1);
+            DirectoryInfo di = new DirectoryInfo(tmpFilePath);
+            if (!di.Exists)
+                Directory.CreateDirectory(tmpFilePath);
+            myStream = new FileStream(FileName, FileMode.Append, FileAccess.Write);
+            myWriter = new StreamWriter(myStream, System.Text.Encoding.Default);
+        }
+        public void WriteLine(String strLine)
+        {
+            myWriter.WriteLine(strLine);
+        }
+        public void WriteClose()
+        {
+            myWriter.Close();
+            myStream.Close();
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+using System.Drawing;
+
+namespace MART_PDA_SERVER
+{
+    /// <summary>
+    /// Terminal window for key "PDA_14". All behaviour lives in MainForm.InitialSetting and runs on
+    /// Load.
+    /// </summary>
+    public class Pda14Form : MainForm
+    {
+        BasicModul basicModul = new BasicModul();
+        private string gubunKey= "PDA_14";
+        private System.ComponentModel.IContainer components = null;
+        public Pda14Form()
+        {
+            InitializeComponent();
+        }
+
+        private void Pda14Form_Load(object sender, EventArgs e)
+        {
+            // Setup waits for Load so the designer layout is already applied.
+            InitialSetting(gubunKey);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // Pda14Form
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(784, 364);
+            this.Name = "Pda14Form";
+            this.Text = "PDA #14";
+            this.Load += new System.EventHandler(this.Pda14Form_Load);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+    }
+}
