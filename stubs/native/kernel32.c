@@ -86,7 +86,10 @@ int GetPrivateProfileString(const char *section, const char *key, const char *de
     }
     int n = (int)(ve - vs);
     if (size <= 0) n = 0;
-    else if (n > size - 1) n = size - 1;
+    else if (n > size - 1) {
+        n = size - 1;
+        while (n > 0 && ((unsigned char)vs[n] & 0xC0) == 0x80) n--;   /* whole UTF-8 characters only */
+    }
     if (size > 0) {
         memcpy(ret, vs, n);
         ret[n] = 0;

@@ -55,6 +55,7 @@ namespace SqlServer
                         pg = new NpgsqlConnection(pgConnectionString);
                         pg.Open();
                     }
+                    if (Trace && (status & 0x18) != 0) Console.WriteLine("reset " + (tx != null));
                     if ((status & 0x18) != 0 && tx != null) { tx.Rollback(); tx = null; }
                     switch (type)
                     {
@@ -239,6 +240,7 @@ namespace SqlServer
         {
             var r = new TdsReader(m, SkipAllHeaders(m));
             int request = r.UShort();
+            if (Trace) Console.WriteLine("TM request " + request);
             var w = new TokenWriter();
             byte[] id = BitConverter.GetBytes(txId);
             switch (request)
