@@ -29,9 +29,13 @@ if ! asuser "$PGBIN/pg_ctl" -D "$PGDATA" status >/dev/null 2>&1; then
     -o "-h 127.0.0.1 -p $PGPORT -k /tmp" start >/dev/null
 fi
 PSQL=("$PGBIN/psql" -h 127.0.0.1 -p "$PGPORT" -U postgres -v ON_ERROR_STOP=1 -q)
-if ! "${PSQL[@]}" -d "$DB" -c "select 1" >/dev/null 2>&1; then
-  "${PSQL[@]}" -d postgres -c "CREATE DATABASE $DB"
-  "${PSQL[@]}" -d "$DB" -f "$ROOT/003_MARTPDASERVER/db/tsql.sql" -f "$ROOT/003_MARTPDASERVER/db/schema.sql"
+# The database is made anew whenever the set-up or the schema changed.
+SQLS=("$ROOT/003_MARTPDASERVER/db/tsql.sql" "$ROOT/003_MARTPDASERVER/db/schema.sql")
+SUM="$(cat "${SQLS[@]}" | md5sum | cut -d' ' -f1)"
+if [ "$(cat "$PGDATA/mart.schema" 2>/dev/null)" != "$SUM" ]; then
+  "${PSQL[@]}" -d postgres -c "DROP DATABASE IF EXISTS $DB WITH (FORCE)" -c "CREATE DATABASE $DB"
+  "${PSQL[@]}" -d "$DB" -f "${SQLS[0]}" -f "${SQLS[1]}"
+  echo "$SUM" > "$PGDATA/mart.schema"
 fi
 for f in "$@"; do "${PSQL[@]}" -d "$DB" -f "$f"; done
 
