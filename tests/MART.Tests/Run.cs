@@ -30,7 +30,8 @@ namespace MART.Tests
         public static string TempDir(string name)
         {
             string dir = Path.Combine(Path.GetTempPath(), "mart-tests", name);
-            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            try { if (Directory.Exists(dir)) Directory.Delete(dir, true); }
+            catch (IOException) { dir += "-" + Guid.NewGuid().ToString("N"); }    // still written by a program of an earlier test
             Directory.CreateDirectory(dir);
             return dir;
         }
