@@ -72,12 +72,14 @@ namespace MART.Tests
                 try
                 {
                     Process p = Run.Start(pda, "Updater.exe", log);
-                    Thread.Sleep(4000);
+                    Thread.Sleep(7000);
+                    // the Updater's window ("라이브 업데이트 II") gets the pointer and the focus
+                    Run.Xdo("search --onlyvisible --name \"II$\" windowraise %1 mousemove --window %1 100 20 windowfocus %1");
                     Run.Xdo("type 1111");
                     Run.Xdo("key Return");      // refused: the message box
-                    Thread.Sleep(1000);
+                    Thread.Sleep(2000);
                     Run.Xdo("key Return");      // closes it
-                    Thread.Sleep(1000);
+                    Thread.Sleep(2000);
                     Assert.Equal("old", File.ReadAllText(Path.Combine(pda, "NOTE.txt")));
                     Run.Xdo("key ctrl+a BackSpace");
                     Run.Xdo("type 4321");
