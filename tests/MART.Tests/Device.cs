@@ -98,12 +98,14 @@ namespace MART.Tests
         /// <summary>Runs f on the UI thread and returns its result.</summary>
         public static T Ui<T>(Func<T> f)
         {
-            return (T)main.Invoke(f);
+            IAsyncResult r = main.BeginInvoke(f);
+            if (!r.AsyncWaitHandle.WaitOne(30000)) throw new TimeoutException("the UI thread is busy (a screen blocks without a message loop)");
+            return (T)main.EndInvoke(r);
         }
 
         public static void Ui(Action a)
         {
-            main.Invoke(a);
+            Ui<object>(() => { a(); return null; });
         }
 
         /// <summary>Starts a on the UI thread without waiting (it may open a modal screen).</summary>
