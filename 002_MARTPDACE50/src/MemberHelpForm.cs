@@ -274,6 +274,7 @@ namespace MART_PDA_CE50
 					ndr["tel"] = dr[i]["tel"].ToString();
 					ndr["nmClass"] = dr[i]["nmClass"].ToString();
 					ndr["dsMemberName"] = dr[i]["dsMemberName"].ToString();
+					ndr["dsClass"] = dr[i]["dsClass"].ToString();
 					this.listDataTable.Rows.Add(ndr);
 				}
 

@@ -1238,10 +1238,10 @@ namespace MART_PDA_CE50
 
       // A linked goods code replaces the scanned barcode, so the line and all matching use the
       // target code.
-      if (searchGoodsAdapter.ynLink == "Y" && searchGoodsAdapter.cdGoodsT != "")
+      if (searchGoodsAdapter.ynLink == "Y" && searchGoodsAdapter.cdGoodsL != "")
       {
-        barcode = searchGoodsAdapter.cdGoodsT;
-        barcodeTextBox.Text = searchGoodsAdapter.cdGoodsT;
+        barcode = searchGoodsAdapter.cdGoodsL;
+        barcodeTextBox.Text = searchGoodsAdapter.cdGoodsL;
       }
 
       int gridRowCount = 0;
@@ -2374,7 +2374,7 @@ namespace MART_PDA_CE50
       if (!(findrows.Length > 0))
       {
         msgResult = MessageBox.Show("저장할 상품이 없습니다." + "\n" + "초기화 하시겠습니까?", "창닫기", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
-        if (msgResult == DialogResult.No)
+        if (msgResult == DialogResult.Yes)
           this.Close();
         return;
       }

@@ -307,6 +307,7 @@ namespace MART_PDA_CE50  {
 					}
 				}
 				// OkBool is set only on this path. Cancel and the rejected checks leave it false.
+				DcReceipt = basicModul.ToInt(dcReceiptAmtTextBox.Text, 0);
 				OkBool = true;
 				Cursor.Current = Cursors.Default;
 				this.Close();

@@ -948,6 +948,7 @@ namespace MART_PDA_CE50
 				//온라인 처리 끝
 
 				foundRows[0].Delete();
+				changeBool = true;
 			}
 
 			resetControl();

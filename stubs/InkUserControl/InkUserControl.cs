@@ -57,7 +57,9 @@ namespace InkUserControl
 
         public void LoadImage(string path)
         {
-            using (Image image = Image.FromFile(path))
+            // through a managed stream: the device's backslash paths are mapped there (MONO_IOMAP), not in libgdiplus
+            using (System.IO.Stream file = System.IO.File.OpenRead(path))
+            using (Image image = Image.FromStream(file))
             using (Graphics g = Graphics.FromImage(Ink))
             {
                 g.Clear(Color.White);
@@ -68,7 +70,7 @@ namespace InkUserControl
 
         public void Save(string path)
         {
-            Ink.Save(path, ImageFormat.Gif);
+            using (System.IO.Stream file = System.IO.File.Create(path)) Ink.Save(file, ImageFormat.Gif);
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
