@@ -172,9 +172,22 @@ namespace MART.Tests
             Device.Click(f, "goodsAllDeletePictureBox");
             Assert.Contains("삭제하시겠습니까", Device.Answer(DialogResult.Yes));
             Device.Answer(DialogResult.Yes);
+            Device.Click(f, "trdSearchPictureBox");
+            m = Device.Screen<MemberHelpForm>();
+            Device.Type(m, "keyTextBox", "김영");
+            Device.Click(m, "searchPictureBox");
+            Device.Click(m, "okPictureBox");
+            Pick(f, "saleInformationComboBox", 1);
+            Device.Click(f, "nextPictureBox");
+            Assert.Contains("이미 판매된 전표", Device.Answer(DialogResult.Yes));
+            Device.Click(f, "completePictureBox");
+            s = Device.Screen<SignatureForm>();
+            Assert.True((bool)Device.Get(Device.Get(s, "inkUserControl"), "changedBool"));
+            Device.Click(s, "okPictureBox");    // the stored signature is loaded: no new one asked for
+            Device.Answer(DialogResult.Yes);
             Device.Click(f, "closePictureBox");
             Device.Answer(DialogResult.Yes);
-            Assert.Equal(new[] { "0001" }, Column("NEW_SALE_H.txt", 3));
+            Assert.Equal(new[] { "0001/4200/100" }, Device.DbFile("NEW_SALE_H.txt").Select(l => l.Split('†')).Select(h => h[3] + "/" + h[5] + "/" + h[15]));
             Assert.Equal("1/2", Statistics("판매등록"));
             Device.Stop();
         }
