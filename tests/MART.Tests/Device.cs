@@ -46,6 +46,7 @@ namespace MART.Tests
         }
 
         static Form main;
+        static Thread ui;
 
         /// <summary>
         /// A fresh device: Configure.xml as shipped (with the given changes), an empty local DB
@@ -65,8 +66,13 @@ namespace MART.Tests
                 File.WriteAllLines(Path.Combine(Db, file[0]), file.Skip(1).ToArray());
 
             ManualResetEvent up = new ManualResetEvent(false);
-            Thread ui = new Thread(() =>
+            ui = new Thread(() =>
             {
+                // Mono's WindowsFormsSynchronizationContext posts through one control made on the
+                // first UI thread; each start of the device has a UI thread of its own
+                Control invoker = new Control();
+                invoker.CreateControl();
+                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", Any).SetValue(null, invoker);
                 main = new MART_PDA_CE50.MainForm();
                 main.Shown += delegate { up.Set(); };
                 Application.Run(main);
@@ -77,22 +83,31 @@ namespace MART.Tests
             if (!up.WaitOne(30000)) throw new TimeoutException("MainForm did not show");
         }
 
-        /// <summary>Closes every open screen (the program ends with its main form).</summary>
+        /// <summary>
+        /// Closes every open screen, modal ones first, until the UI thread ends (the program ends
+        /// with its main form); a UI thread that no longer answers is aborted.
+        /// </summary>
         public static void Stop()
         {
-            if (main == null || main.IsDisposed) return;
-            try
-            {
-                for (int i = 0; i < 20 && Ui(() => Application.OpenForms.Count) > 1; i++)
-                {
-                    Ui(() => { Form top = Application.OpenForms[Application.OpenForms.Count - 1]; if (top.Modal) top.DialogResult = DialogResult.Cancel; else top.Close(); });
-                    Thread.Sleep(200);
-                }
-                main.BeginInvoke((Action)(() => main.Dispose()));
-            }
-            catch (Exception) { }
+            if (main == null) return;
+            Form form = main;
             main = null;
-            Thread.Sleep(300);
+            for (int i = 0; i < 50 && ui.IsAlive; i++)
+            {
+                try
+                {
+                    form.BeginInvoke((Action)(() =>
+                    {
+                        Form[] forms = Application.OpenForms.Cast<Form>().Reverse().ToArray();
+                        foreach (Form f in forms)
+                            if (f.Modal) f.DialogResult = DialogResult.Cancel;
+                            else if (!forms.Any(m => m.Modal)) f.Dispose();
+                    }));
+                }
+                catch (Exception) { break; }
+                if (ui.Join(300)) break;
+            }
+            if (ui.IsAlive) { ui.Abort(); ui.Join(5000); }
         }
 
         /// <summary>Runs f on the UI thread and returns its result.</summary>
@@ -194,9 +209,9 @@ namespace MART.Tests
         /// <summary>Clicks the named control (a button, picture box, label or menu item).</summary>
         public static void Click(Form form, string control)
         {
+            object c = Get(form, control);    // a wrong name fails the test here
             Post(() =>
             {
-                object c = Get(form, control);
                 if (c is MenuItem) ((MenuItem)c).PerformClick();
                 else Invoke(c, "OnClick", EventArgs.Empty);
             });
@@ -221,6 +236,8 @@ namespace MART.Tests
         /// <summary>A barcode read by the device's scanner (raised on the UI thread to the screens).</summary>
         public static void Scan(string barcode)
         {
+            // the screen takes scans once it is the active window (its Activated event)
+            for (int i = 0; i < 50 && Ui(() => Form.ActiveForm != Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible)); i++) Thread.Sleep(100);
             ScannerNet.Scanner.Scan(barcode);
             Thread.Sleep(500);
         }
