@@ -277,13 +277,13 @@ namespace MART_PDA_CE50
             // Once one field differs, the "&& !change" guards leave the flag as it is. Each key is
             // still read from the XML, but its comparison no longer matters.
             if (cdStoreTextBox.Text != basicModul.ConfigureXmlRead("CD_STORE")) change = true;
-            if (pdaNoComboBox.SelectedItem.ToString() != basicModul.ConfigureXmlRead("POS_NO") && !change) change = true;
+            if (Convert.ToString(pdaNoComboBox.SelectedItem) != basicModul.ConfigureXmlRead("POS_NO") && !change) change = true;
             if (ipTextBox.Text != basicModul.ConfigureXmlRead("SOCKET_IP") && !change) change = true;
             if (portTextBox.Text != basicModul.ConfigureXmlRead("SOCKET_PORT") && !change) change = true;
             if (alertQtyTextBox.Text != basicModul.ToString(basicModul.ConfigureXmlRead("ALERT_QTY"), "1000") && !change) change = true;
             if (intervalDayFullComboBox.SelectedIndex != basicModul.ToInt(basicModul.ConfigureXmlRead("INTERVAL_DAY_FULL"), 0) && !change) change = true;
             if (orderBuyGoodsAddComboBox.SelectedIndex != basicModul.ToInt(basicModul.ConfigureXmlRead("ORDER_BUY_GOODS_ADD"), 0) && !change) change = true;
-            if (pdaGubunComboBox.SelectedIndex != basicModul.ToInt(basicModul.ConfigureXmlRead("PDA_GUBUN"), 1) && !change) change = true;
+            if (pdaGubunComboBox.SelectedIndex != basicModul.ToInt(basicModul.ConfigureXmlRead("PDA_GUBUN"), 1) - 1 && !change) change = true;
             if (saleGoodsDupComboBox.SelectedIndex != basicModul.ToInt(basicModul.ConfigureXmlRead("SALE_GOODS_DUP"), 1) && !change) change = true;
             if (saleSignComboBox.SelectedIndex != basicModul.ToInt(basicModul.ConfigureXmlRead("SALE_SIGN"), 0) && !change) change = true;
             if (saleModifyComboBox.SelectedIndex != basicModul.ToInt(basicModul.ConfigureXmlRead("SALE_BILL_MODIFY"), 0) && !change) change = true;

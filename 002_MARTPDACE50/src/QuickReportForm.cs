@@ -987,6 +987,10 @@ namespace MART_PDA_CE50
                 basicModul.MsgBox("초기설정에서 오류 발생");
 			}
 
+			// Mono's DataGrid takes a current row only once its window exists: the grids on the
+			// tabs not shown yet get theirs here.
+			foreach (Control grid in new Control[] { hourSaleDataGrid, classSaleDataGrid, rankSaleDataGrid }) grid.Handle.ToInt32();
+
 			// This runs even when initialisation failed, so it can hit tables without columns and
 			// end in its own error message.
 			setReport();

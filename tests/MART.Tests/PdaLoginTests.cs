@@ -36,6 +36,11 @@ namespace MART.Tests
             Device.Click(main, "loginPictureBox");
             Device.Answer(DialogResult.Yes);
             MenuForm menu = Device.Screen<MenuForm>();
+            Device.Click(menu, "menuButtomLogoutPictureBox");
+            for (int i = 0; i < 50 && Device.IsOpen<MenuForm>(); i++) System.Threading.Thread.Sleep(100);
+            Assert.False(Device.IsOpen<MenuForm>());
+            Assert.True(Device.Ui(() => main.Visible));
+            Assert.Equal("", Device.Text(main, "passwordTextBox"));
             Device.Stop();
         }
     }
