@@ -850,9 +850,10 @@ namespace MART_PDA_CE50
 						}
 					}
 
-					// Only the row in memory is marked. In local mode it reaches the file only if
-					// a later save sets changeBool.
+					// Only the row in memory is marked; changeBool has it reach the file on close in
+					// local mode.
 					foundRow[0].Delete();
+					changeBool = true;
 				}
 
 				resetControl();

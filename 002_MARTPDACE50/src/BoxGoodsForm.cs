@@ -842,11 +842,11 @@ namespace MART_PDA_CE50
                     // Each exit path below turns them back on.
                     scanBool = false;
                     dlgRes = MessageBox.Show("미등록 상품입니다." + "\n\n" + 
-                                                            "바코드:" + barcode + "\n\n" + 
+                                                            "바코드:" + str + "\n\n" + 
                                                             "신규상품 등록하겠습니까?", "신규상품 등록", MessageBoxButtons.YesNo, MessageBoxIcon.Question , MessageBoxDefaultButton.Button2);
                     if (dlgRes == DialogResult.Yes)
                     {
-                        InputGoodsHelpForm inputGoodsHelpForm = new InputGoodsHelpForm(barcode);        
+                        InputGoodsHelpForm inputGoodsHelpForm = new InputGoodsHelpForm(str);        
                         
                         // Centres the registration form horizontally and places it 5 px from the
                         // top.
@@ -1139,9 +1139,10 @@ namespace MART_PDA_CE50
                         if (dlgRes == DialogResult.No)
                             return;
 
-                        // Delete only marks the row as deleted in the DataSet. The file is written
-                        // on close only when changeBool is set.
+                        // Delete only marks the row as deleted in the DataSet; changeBool has the
+                        // file written on close.
                         Row[0].Delete();
+                        changeBool = true;
                     }
                     else
                     {

@@ -397,7 +397,7 @@ namespace MART_PDA_CE50
 			row["prSaleProfit"] = common.GetCalPrSaleProfit(prBuy, prSale).ToString();
 			row["dsTax"] = taxNoCheckBox.Checked ? "0" : "1";
 			row["id"] = StaticClass.id;
-			row["updateSysDate"] = DateTime.Now.ToString("yyyyMMddHHmmss");
+			row["updateSysDate"] = DateTime.Now.ToString("yyyyMMddHHmm");
 			row["cdPosition"] = cdPosition;
 			row["cdTrdpl"] = CdTrdpl;
 			row["cdClass"] = cdClass;

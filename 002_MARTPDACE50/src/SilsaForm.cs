@@ -187,12 +187,12 @@ namespace MART_PDA_CE50
 
         private void SilsaForm_Deactivate(object sender, System.EventArgs e)
         {
-            scanBool = true;
+            scanBool = false;
         }
 
         private void SilsaForm_Activated(object sender, System.EventArgs e)
         {
-            scanBool = false;
+            scanBool = true;
         }
 
 		/// <summary>
@@ -1454,6 +1454,7 @@ namespace MART_PDA_CE50
                         if (dialogResult == DialogResult.No) return;
 
                         searchDataRow[0].Delete();
+                        changeBool = true;
                     }
 
                 }

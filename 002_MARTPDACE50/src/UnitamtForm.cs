@@ -384,7 +384,7 @@ namespace MART_PDA_CE50
 			row["qtySafety"] = basicModul.ToInt(qtySafetyTextBox.Text, 0).ToString();
 			row["dsTax"] = taxNoCheckBox.Checked ? "0" : "1";
 			row["id"] = StaticClass.id;
-			row["updateSysDate"] = DateTime.Now.ToString("yyyyMMddHHmmss");
+			row["updateSysDate"] = DateTime.Now.ToString("yyyyMMddHHmm");
 			row["cdPosition"] = cdPosition;
 			row["cdTrdpl"] = cdTrdpl;
 			row["nmTrdpl"] = trdplLabel.Text;
