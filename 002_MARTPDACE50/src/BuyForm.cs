@@ -608,6 +608,7 @@ namespace MART_PDA_CE50
 			this.buyGubunComboBox.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular);
 			this.buyGubunComboBox.Items.Add("매입등록");
 			this.buyGubunComboBox.Items.Add("반품등록");
+			this.buyGubunComboBox.Items.Add("공병반품");
 			this.buyGubunComboBox.Location = new System.Drawing.Point(58, 30);
 			this.buyGubunComboBox.Name = "buyGubunComboBox";
 			this.buyGubunComboBox.Size = new System.Drawing.Size(86, 21);
@@ -2371,8 +2372,6 @@ namespace MART_PDA_CE50
 							this.buyGubunComboBox.SelectedIndex = 1;
 							break;
 						case "9":		// 공병반품
-							// Header kind "9" selects index 2, which the designer list does not
-							// fill; the switch relies on that item existing.
 							this.buyGubunComboBox.SelectedIndex = 2;
 							break;
 					}
@@ -2702,7 +2701,7 @@ namespace MART_PDA_CE50
 							{
 								// Saved prices include the bottle deposit; it is removed on load
 								// and added back on save.
-								if(this.newBuyDDataSet.Tables["listDataTable"].Columns[colCount].ColumnName == "prBuy" || this.newBuyDDataSet.Tables["listDataTable"].Columns[colCount].ColumnName == "prNetBuy") 
+								if(this.newBuyDDataSet.Tables["listDataTable"].Columns[colCount].ColumnName == "prBuy" || this.newBuyDDataSet.Tables["listDataTable"].Columns[colCount].ColumnName == "prBuyNet") 
 									rowDetail[colCount] = basicModul.ToDecimal(rowSelected[i][colCount]) - basicModul.ToDecimal(rowSelected[i]["prBottle"], 0);
 								else rowDetail[colCount] = rowSelected[i][colCount];
 							}
@@ -3069,6 +3068,11 @@ namespace MART_PDA_CE50
 					// "next" clicks only switch tabs.
 					fixBool = true;
 					
+					// 다음 작업: the goods tab is shown first, because the grid on it can take a
+					// current row only once it is shown.
+					tabControl.SelectedIndex = 1;
+					goodsTabPage.Show();
+
 					// 상품-바코드 보정 이동
 					if(listDataTable.Rows.Count > 0)
 					{
@@ -3079,10 +3083,6 @@ namespace MART_PDA_CE50
 						this.barcodeTextBox.Focus();
 						this.barcodeTextBox.SelectAll();
 					}
-					
-					// 다음 작업						
-					tabControl.SelectedIndex = 1;
-					goodsTabPage.Show();
 					Cursor.Current = Cursors.Default;
 				}
 			}
@@ -3397,7 +3397,7 @@ namespace MART_PDA_CE50
 						{
 							if(this.listDataTable.Columns[j].ColumnName == "prSale") 
 								rowBuyD[j] = basicModul.ToInt(listDataTable.Rows[i][j], 0);
-							else if(this.listDataTable.Columns[j].ColumnName == "prBuy" || this.listDataTable.Columns[j].ColumnName == "prNetBuy")
+							else if(this.listDataTable.Columns[j].ColumnName == "prBuy" || this.listDataTable.Columns[j].ColumnName == "prBuyNet")
 								rowBuyD[j] = basicModul.ToDecimal(listDataTable.Rows[i][j], 0) + basicModul.ToDecimal(listDataTable.Rows[i]["prBottle"], 0);
 							else rowBuyD[j] = listDataTable.Rows[i][j];
 						}
@@ -3452,7 +3452,7 @@ namespace MART_PDA_CE50
 						{
 							if(this.listDataTable.Columns[j].ColumnName == "prSale") 
 								rowBuyD[j] = basicModul.ToInt(listDataTable.Rows[i][j], 0);
-							else if(this.listDataTable.Columns[j].ColumnName == "prBuy" || this.listDataTable.Columns[j].ColumnName == "prNetBuy")
+							else if(this.listDataTable.Columns[j].ColumnName == "prBuy" || this.listDataTable.Columns[j].ColumnName == "prBuyNet")
 								rowBuyD[j] = basicModul.ToDecimal(listDataTable.Rows[i][j], 0) + basicModul.ToDecimal(listDataTable.Rows[i]["prBottle"], 0);
 							else rowBuyD[j] = listDataTable.Rows[i][j];
 						}
@@ -3471,6 +3471,7 @@ namespace MART_PDA_CE50
 				{
 					this.basicModul.MsgBox("저장에 실패하였습니다.\n\n" + fw.errorMessage);
 					this.Close();
+					return;
 				}
 				int currentDetailCount	= this.newBuyDDataSet.Tables["listDataTable"].Rows.Count;
 				FileDB_STATISTICS_Search fw2 = new FileDB_STATISTICS_Search("매입등록");

@@ -1383,7 +1383,9 @@ namespace MART_PDA_CE50
 						}
 					}
 					// Delete marks the row as deleted; it is not removed from the table at once.
+					// changeBool makes closeForm write the file without it.
 					dataRow[0].Delete();
+					changeBool = true;
 				}
 				resetControl();
 			}
