@@ -1716,7 +1716,8 @@ namespace MART_PDA_CE50
                                     // column count stays the same.
                                     if (fileInfo.Exists)
                                     {
-                                        Bitmap bitmap = new Bitmap(fileFullName);
+                                        // Read through the file API: GDI+ itself takes no '\' path.
+                                        Bitmap bitmap = new Bitmap(new MemoryStream(File.ReadAllBytes(fileFullName)));
 
                                         MemoryStream stream = new MemoryStream();
                                         bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Gif);

@@ -82,8 +82,8 @@ namespace MART_PDA_SERVER
                 string noSeq;
                 int qtyBuy;
 
-                // Header-driven uploads log the size of the master table. The loop below still
-                // walks dataTable, which holds the detail rows.
+                // Header-driven uploads log the size of the master table, and the loop below walks
+                // it (dataTable still holds the category sent before them).
                 if (gubun == "[BUY_H]" || gubun == "[SALE_H]")
                 {
                     expression("전문" + gubun, noPda, "" + "[업로드DB]" + "masterDataTable.Row.Count=" + masterDataTable.Rows.Count.ToString());
@@ -95,7 +95,7 @@ namespace MART_PDA_SERVER
 
                 // Select() returns an array of every row, so the loop is not affected by changes
                 // to the table itself.
-                foreach (DataRow row in dataTable.Select())
+                foreach (DataRow row in (gubun == "[BUY_H]" || gubun == "[SALE_H]" ? masterDataTable : dataTable).Select())
                 {
                     if (gubun == "[INPUTGOODS]")
                     {
@@ -2709,9 +2709,11 @@ namespace MART_PDA_SERVER
             }
             catch (Exception e)
             {
-                // Every statement in this call is undone. The failure is logged with the batch
-                // type before the message is rethrown, and sendData is not reached.
-                transaction.Rollback();
+                // Every statement in this call is undone (the failing paths have closed the
+                // connection already, which rolls back; the transaction then has no connection).
+                // The failure is logged with the batch type before the message is rethrown, and
+                // sendData is not reached.
+                if (transaction.Connection != null) transaction.Rollback();
                 connection.Close();
 
                 expression("전문" + gubun, noPda, "" + "[업로드DB에러]" + e.Message);

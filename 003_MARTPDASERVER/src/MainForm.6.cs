@@ -184,9 +184,11 @@ namespace MART_PDA_SERVER
 					sql = sql + "			@dtChange	)			";
 			
 					bindName = new string[]{"cdStore", "cdCode", "nmCode1", "nmCode2", "nmCode3", "cdSawonChg", "dtChange"};
-					bindVar = new string[]{dr["cdStore"].ToString(), codeResult, closeMonth, "판매전표", dr["ymdBuy"].ToString(), dr["id"].ToString(), System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")};
+					// The [SALE_H] master row holds ymdSale and cdSawon where the [BUY_H] one holds ymdBuy and id.
+					bool buy = dr.Table.Columns.Contains("ymdBuy");
+					bindVar = new string[]{dr["cdStore"].ToString(), codeResult, closeMonth, "판매전표", dr[buy ? "ymdBuy" : "ymdSale"].ToString(), dr[buy ? "id" : "cdSawon"].ToString(), System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")};
 					
-					// NM_CODE2 stores the sale date and CD_SAWON_CHG the terminal id that
+					// NM_CODE3 stores the slip date and CD_SAWON_CHG the staff member whose slip
 					// triggered the reopen.
 					dbTools.DBExecuteSQLTrans(sql, bindName, bindVar, sqlConnection, sqlTransaction, ref recCount, ref errMessage);
 					if(recCount != "0000")
@@ -234,13 +236,9 @@ namespace MART_PDA_SERVER
 				}
 
 				// Flag is appended, not replaced, so several reopens in one request accumulate in
-				// alertMessage.
-				alertMessage = alertMessage + "[ALERT_SALE_TEMP]";
-
-				// Commits and closes the caller's transaction here, so the caller must not use it
-				// again after a reopen; with no reopen it stays open.
-				sqlTransaction.Commit();
-				sqlConnection.Close();
+				// alertMessage. The caller's transaction stays open: it commits the reopen with
+				// the slip.
+				alertMessage = alertMessage + (gubun == "[BUY_D]" ? "[ALERT_BUY_TEMP]" : "[ALERT_SALE_TEMP]");
 			}
 		}
 
