@@ -3570,6 +3570,7 @@ namespace MART_PDA_CE50
 					{
 						this.basicModul.MsgBox("삭제에 실패하였습니다.\n\n" + fw.errorMessage);
 						this.Close();
+						return;
 					}
 
 					int currentDetailCount	= newBuyDDataSet.Tables["listDataTable"].Rows.Count;		

@@ -192,7 +192,7 @@ namespace MART.Tests
         }
 
         [Fact]
-        public void Bottle_return_slip_opens_with_prices_less_deposit_and_a_failed_save_is_not_reported_as_saved()
+        public void Bottle_return_slip_opens_with_prices_less_deposit_and_a_failed_save_or_delete_is_not_reported_as_done()
         {
             string key = "001202401020001";
             Form menu = Login("0", new[] { "NEW_BUY_H." + key + ".txt", Device.Row("001", "20240102", "0001", "9", "000001", "001", "2727", "273", "0", "300", "-1", "0", "3300", "", "", "000001", "2024-01-02 10:00:00", "90", "0", "0", "0", "0") },
@@ -212,6 +212,31 @@ namespace MART.Tests
             Device.Answer(DialogResult.Yes);
             Assert.Contains("저장에 실패", Device.Answer());
             Until(() => !Device.IsOpen<BuyForm>());
+            Assert.Equal("", Statistics("매입등록"));
+
+            // the slip again, whose delete then fails (its header file made undeletable, where the
+            // file system lets chattr do so): the screen closes without a word of success
+            string header = System.IO.Path.Combine(Device.Db, "NEW_BUY_H." + key + ".txt"), detail = System.IO.Path.Combine(Device.Db, "NEW_BUY_D." + key + ".txt");
+            System.IO.Directory.Delete(detail);
+            System.IO.File.WriteAllText(detail, Device.Row("001", "20240102", "0001", Beer, "맥주", "N", "1100", "1009.09", "3", "2727", "273", "0", "300", "3300", "2000", "EA", "1", "0", "-1", "100", "0", "0", "0", "", "") + "\r\n");
+            buy = OpenBuy(menu);
+            PickSupplier(buy);
+            Device.Ui(() => ((ComboBox)Device.Get(buy, "buyInformationComboBox")).SelectedIndex = 1);
+            Device.Click(buy, "nextPictureBox");
+            Device.Answer(DialogResult.Yes);
+            Until(() => Device.Text(buy, "qtyBuyTextBox") == "3");
+            System.Diagnostics.Process chattr = System.Diagnostics.Process.Start("chattr", "+i \"" + header + "\"");
+            chattr.WaitForExit();
+            if (chattr.ExitCode == 0)
+                try
+                {
+                    Device.Click(buy, "goodsAllDeletePictureBox");
+                    Assert.Contains("삭제하시겠습니까", Device.Answer(DialogResult.Yes));
+                    Assert.Contains("삭제에 실패", Device.Answer());
+                    Until(() => !Device.IsOpen<BuyForm>());
+                    Assert.Throws<System.TimeoutException>(() => Device.Answer(DialogResult.Yes, 2));
+                }
+                finally { System.Diagnostics.Process.Start("chattr", "-i \"" + header + "\"").WaitForExit(); }
             Assert.Equal("", Statistics("매입등록"));
             Device.Stop();
         }
