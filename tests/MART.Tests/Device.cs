@@ -242,6 +242,38 @@ namespace MART.Tests
             Thread.Sleep(500);
         }
 
+        /// <summary>Logs in from the login screen and answers the uncertified-device warning Yes (modes 0/1); the menu.</summary>
+        public static Form Login(string id, string password)
+        {
+            Form main = Screen<MART_PDA_CE50.MainForm>();
+            Type(main, "idTextBox", id);
+            Type(main, "passwordTextBox", password);
+            Click(main, "loginPictureBox");
+            Answer(DialogResult.Yes);
+            return Screen<MART_PDA_CE50.MenuForm>();
+        }
+
+        /// <summary>Types a barcode into the box and presses Enter.</summary>
+        public static void Find(Form form, string box, string barcode)
+        {
+            Type(form, box, barcode);
+            Key(form, box, Keys.Enter);
+        }
+
+        /// <summary>Waits up to 10 s for done; fails the test (naming the caller's line) if it never comes.</summary>
+        public static void Until(Func<bool> done, [System.Runtime.CompilerServices.CallerLineNumber] int line = 0)
+        {
+            for (int i = 0; i < 100 && !done(); i++) Thread.Sleep(100);
+            Xunit.Assert.True(done(), "line " + line);
+        }
+
+        /// <summary>The STATISTICS.txt counts of one kind of work, "master/detail" ("" when it has no line).</summary>
+        public static string Statistics(string gubun)
+        {
+            string line = DbFile("STATISTICS.txt").FirstOrDefault(l => l.StartsWith(gubun + "†"));
+            return line == null ? "" : string.Join("/", line.Split('†').Skip(1).Take(2));
+        }
+
         /// <summary>The program's own Encrypt (how MS_SAWON stores NO_PASSWORD).</summary>
         public static string Encrypt(string text)
         {

@@ -51,18 +51,6 @@ namespace MART.Tests
             return Device.Ui(() => ((DataGridCustomColumns.UserControlLabel)Device.Get(f, name)).UserText);
         }
 
-        static void Find(Form form, string box, string barcode)
-        {
-            Device.Type(form, box, barcode);
-            Device.Key(form, box, Keys.Enter);
-        }
-
-        static void Until(Func<bool> done)
-        {
-            for (int i = 0; i < 100 && !done(); i++) Thread.Sleep(100);
-            Assert.True(done());
-        }
-
         [Fact]
         public void OrderRequestIsSavedFoundAgainAndDeletedInTheDb()
         {
@@ -73,16 +61,16 @@ namespace MART.Tests
             Assert.Contains("수량을 입력하세요", Device.Answer());
             Device.Type(order, "qtyOrderTextBox", "3");
             Device.Click(order, "savePictureBox");
-            Find(order, "barcodeTextBox", Cola);
+            Device.Find(order, "barcodeTextBox", Cola);
             Device.Type(order, "qtyOrderTextBox", "2");
             Device.Click(order, "savePictureBox");
-            Until(() => Device.Text(order, "goodsNameTextBox") == "");
+            Device.Until(() => Device.Text(order, "goodsNameTextBox") == "");
             Assert.Equal("2", Cell("SELECT COUNT(*) FROM SL_ORDER_REQUEST"));
-            Find(order, "barcodeTextBox", Snack);
+            Device.Find(order, "barcodeTextBox", Snack);
             Assert.Equal("3", Device.Text(order, "qtyOrderTextBox"));
             Device.Click(order, "deletePictureBox");
             Assert.Contains("삭제하시겠습니까", Device.Answer(DialogResult.Yes));
-            Until(() => Cell("SELECT COUNT(*) FROM SL_ORDER_REQUEST") == "1");
+            Device.Until(() => Cell("SELECT COUNT(*) FROM SL_ORDER_REQUEST") == "1");
             Assert.Equal(Cola + " 2.00", Cell("SELECT CD_GOODS + ' ' + CONVERT(VARCHAR, QTY_REQUEST) FROM SL_ORDER_REQUEST"));
             Device.Stop();
         }
@@ -98,15 +86,15 @@ namespace MART.Tests
             Assert.Contains("판매금액을 입력하세요", Device.Answer());
             Device.Type(f, "prSaleTextBox", "1,000");
             Device.Click(f, "savePictureBox");
-            Find(f, "barcodeTextBox", Cola);
+            Device.Find(f, "barcodeTextBox", Cola);
             Device.Type(f, "prSaleTextBox", "2000");
             Device.Click(f, "savePictureBox");
-            Until(() => Cell("SELECT COUNT(*) FROM MS_SPC_TEMP") == "2");
-            Find(f, "barcodeTextBox", Snack);
+            Device.Until(() => Cell("SELECT COUNT(*) FROM MS_SPC_TEMP") == "2");
+            Device.Find(f, "barcodeTextBox", Snack);
             Assert.Equal("1,000", Device.Text(f, "prSaleTextBox"));
             Device.Click(f, "deletePictureBox");
             Device.Answer(DialogResult.Yes);
-            Until(() => Cell("SELECT COUNT(*) FROM MS_SPC_TEMP") == "1");
+            Device.Until(() => Cell("SELECT COUNT(*) FROM MS_SPC_TEMP") == "1");
             Assert.Equal("2000", Cell("SELECT PR_SALE FROM MS_SPC_TEMP WHERE CD_GOODS = '" + Cola + "'"));
             Device.Stop();
         }
@@ -119,7 +107,7 @@ namespace MART.Tests
                 "INSERT INTO SL_SILSA (CD_STORE, YM_SILSA, CD_WAREHOUSE, CD_GOODS, QTY_STOCK, YN_SILSA) VALUES ('0001', '" + StoreServer.Today.Substring(0, 6) + "', '001', '" + Snack + "', 45, 'N')");
             Form f = Open<SilsaForm>(Online(), "silsaFormShow");
             Assert.Equal("[001] 창고", Device.Text(f, "warehouseComboBox"));
-            Find(f, "barcodeTextBox", Cola);
+            Device.Find(f, "barcodeTextBox", Cola);
             Assert.Equal("실사준비 미등록 상품!!", Device.Text(f, "specLabel"));
             for (int i = 0; i < 2; i++)
             {
@@ -127,7 +115,7 @@ namespace MART.Tests
                 Assert.Equal("새우깡", Device.Text(f, "goodsNameTextBox"));
                 Device.Type(f, "qtySilsaTextBox", "20");
                 Device.Click(f, "savePictureBox");
-                Until(() => Device.Text(f, "goodsNameTextBox") == "");
+                Device.Until(() => Device.Text(f, "goodsNameTextBox") == "");
             }
             Assert.Equal("40.00 90", Cell("SELECT CONVERT(VARCHAR, QTY_SILSA) + ' ' + NO_POS FROM SL_SILSA_TEMP"));
             Device.Stop();
@@ -147,10 +135,10 @@ namespace MART.Tests
             Form help = Device.Screen<InputGoodsHelpForm>();
             Assert.Equal("표준상품 1,000", Device.Text(help, "goodsNameTextBox") + " " + Device.Text(help, "prSaleTextBox"));
             Device.Click(help, "savePictureBox");
-            Until(() => Device.Text(f, "goodsNameTextBox") == "표준상품");
+            Device.Until(() => Device.Text(f, "goodsNameTextBox") == "표준상품");
             Device.Type(f, "prSaleTextBox", "1,100");
             Device.Click(f, "savePictureBox");
-            Until(() => Device.Text(f, "goodsNameTextBox") == "");
+            Device.Until(() => Device.Text(f, "goodsNameTextBox") == "");
             Assert.Equal("1300", Cell("SELECT PR_SALE FROM MS_GOODS WHERE CD_STORE = '0001' AND CD_GOODS = '" + Snack + "'"));
             Assert.Equal("표준상품 1100", Cell("SELECT NM_GOODS + ' ' + CONVERT(VARCHAR, PR_SALE) FROM MS_GOODS WHERE CD_STORE = '0001' AND CD_GOODS = '8809999000011'"));
             Device.Stop();
@@ -162,16 +150,16 @@ namespace MART.Tests
             Form f = Open<BoxGoodsForm>(Online(), "boxGoodsFormShow");
             Device.Scan(Cola);
             Assert.Equal("미등록 박스상품!!", Device.Text(f, "statusLabel"));
-            Find(f, "barcodeTextBox", Snack);
+            Device.Find(f, "barcodeTextBox", Snack);
             Device.Type(f, "qtyNepumTextBox", "12");
             Device.Click(f, "savePictureBox");
             Device.Answer(DialogResult.Yes);
-            Until(() => Cell("SELECT QTY_NEPUM FROM MS_GOODS WHERE CD_STORE = '0001' AND CD_GOODS = '" + Cola + "'") == "12");
+            Device.Until(() => Cell("SELECT QTY_NEPUM FROM MS_GOODS WHERE CD_STORE = '0001' AND CD_GOODS = '" + Cola + "'") == "12");
             Device.Scan(Cola);
             Assert.Equal("기존등록 박스상품!!", Device.Text(f, "statusLabel"));
             Device.Click(f, "cancelPictureBox");
             Device.Answer(DialogResult.Yes);
-            Until(() => Cell("SELECT CD_GOODS_T + ' ' + CONVERT(VARCHAR, QTY_NEPUM) FROM MS_GOODS WHERE CD_STORE = '0001' AND CD_GOODS = '" + Cola + "'") == Cola + " 1");
+            Device.Until(() => Cell("SELECT CD_GOODS_T + ' ' + CONVERT(VARCHAR, QTY_NEPUM) FROM MS_GOODS WHERE CD_STORE = '0001' AND CD_GOODS = '" + Cola + "'") == Cola + " 1");
             Device.Stop();
         }
 
@@ -184,15 +172,15 @@ namespace MART.Tests
             Assert.Contains("인쇄수량을 입력하세요", Device.Answer());
             Device.Type(f, "qtyPrintTextBox", "3");
             Device.Click(f, "savePictureBox");
-            Find(f, "barcodeTextBox", Cola);
+            Device.Find(f, "barcodeTextBox", Cola);
             Device.Type(f, "qtyPrintTextBox", "5");
             Device.Click(f, "savePictureBox");
-            Until(() => Cell("SELECT COUNT(*) FROM MS_PRINT_TEMP") == "2");
+            Device.Until(() => Cell("SELECT COUNT(*) FROM MS_PRINT_TEMP") == "2");
             Device.Scan(Snack);
             Assert.Equal("3", Device.Text(f, "qtyPrintTextBox"));
             Device.Click(f, "deletePictureBox");
             Device.Answer(DialogResult.Yes);
-            Until(() => Cell("SELECT COUNT(*) FROM MS_PRINT_TEMP") == "1");
+            Device.Until(() => Cell("SELECT COUNT(*) FROM MS_PRINT_TEMP") == "1");
             Assert.Equal("0001 5", Cell("SELECT CD_SAWON + ' ' + CONVERT(VARCHAR, QTY_PRINT) FROM MS_PRINT_TEMP WHERE CD_GOODS = '" + Cola + "'"));
             Device.Stop();
         }
@@ -209,7 +197,7 @@ namespace MART.Tests
             Device.Type(f, "prSaleTextBox", "2,000");
             Device.Click(f, "savePictureBox");
             Assert.Contains("저장하시겠습니까", Device.Answer(DialogResult.Yes));
-            Until(() => Cell("SELECT COUNT(*) FROM MS_SPC_TEMP") == "1");
+            Device.Until(() => Cell("SELECT COUNT(*) FROM MS_SPC_TEMP") == "1");
             Device.Scan(Cola);
             Assert.Equal("이미 행사상품 요청중", Device.Text(f, "statusLabel"));
             Device.Stop();
@@ -223,12 +211,12 @@ namespace MART.Tests
             Assert.Contains("매입처를 선택하세요", Device.Answer());
             Device.Click(buy, "orderPictureBox");
             Device.Click(Device.Screen<OrderHelpForm>(), "savePictureBox");
-            Until(() => Device.Text(buy, "trdplComboBox") == "[000001] 농심대리점");
+            Device.Until(() => Device.Text(buy, "trdplComboBox") == "[000001] 농심대리점");
             Device.Ui(() => ((CheckBox)Device.Get(buy, "sameQtyCheckBox")).Checked = true);
             Device.Click(buy, "nextPictureBox");
-            Until(() => Device.Text(buy, "qtyBuyTextBox") == "10");
+            Device.Until(() => Device.Text(buy, "qtyBuyTextBox") == "10");
             Device.Scan(Cola);
-            Until(() => Device.Text(buy, "goodsNameTextBox") == "코카콜라");
+            Device.Until(() => Device.Text(buy, "goodsNameTextBox") == "코카콜라");
             Device.Type(buy, "qtyBuyTextBox", "2");
             Device.Click(buy, "completePictureBox");
             Assert.Contains("저장하시겠습니까", Device.Answer(DialogResult.Yes));
@@ -242,11 +230,11 @@ namespace MART.Tests
             Device.Type(help, "trdTextBox", "농심");
             Device.Click(help, "searchPictureBox");
             Device.Click(help, "okPictureBox");
-            Until(() => Device.Ui(() => ((ComboBox)Device.Get(buy, "buyInformationComboBox")).Items.Count) == 2);
+            Device.Until(() => Device.Ui(() => ((ComboBox)Device.Get(buy, "buyInformationComboBox")).Items.Count) == 2);
             Device.Ui(() => ((ComboBox)Device.Get(buy, "buyInformationComboBox")).SelectedIndex = 1);
             Device.Click(buy, "nextPictureBox");
             Assert.Contains("이미 매입된 전표", Device.Answer(DialogResult.Yes));
-            Until(() => Device.Ui(() => ((DataTable)Device.Get(buy, "listDataTable")).Rows.Count) == 2);
+            Device.Until(() => Device.Ui(() => ((DataTable)Device.Get(buy, "listDataTable")).Rows.Count) == 2);
             Device.Click(buy, "goodsAllDeletePictureBox");
             Assert.Contains("삭제하시겠습니까", Device.Answer(DialogResult.Yes));
             Assert.Contains("삭제하였습니다", Device.Answer(DialogResult.Yes));

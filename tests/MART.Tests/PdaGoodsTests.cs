@@ -27,12 +27,7 @@ namespace MART.Tests
                 new[] { "MS_TRD.txt", Device.Row("001", "T01", "음료상사", "B", "0", "", "0", "") },
                 new[] { "MS_CODE.txt", Device.Row(new[] { "001", "58", "001", "본창고" }.Concat(Enumerable.Repeat("", 30)).ToArray()) },
                 new[] { "MS_STORE.txt", Device.Row(new[] { "001" }.Concat(Enumerable.Repeat("", 49)).ToArray()) } }).ToArray());
-            MainForm main = Device.Screen<MainForm>();
-            Device.Type(main, "idTextBox", "000001");
-            Device.Type(main, "passwordTextBox", "1234");
-            Device.Click(main, "loginPictureBox");
-            Device.Answer(DialogResult.Yes);
-            return Device.Screen<MenuForm>();
+            return Device.Login("000001", "1234");
         }
 
         static T Open<T>(Form menu, string subMenu, string entry) where T : Form
@@ -40,21 +35,6 @@ namespace MART.Tests
             Device.Click(menu, subMenu);
             Device.Click(menu, entry);
             return Device.Screen<T>();
-        }
-
-        // The scan is raised from the UI thread: the scanner stand-in posts to the SynchronizationContext it was made under, and
-        // Mono's WinForms context posts to the first UI thread of the process (an earlier test's, gone by now).
-        static void Scan(Form form, string barcode)
-        {
-            for (int i = 0; i < 50 && !Device.Ui(() => Form.ActiveForm == form); i++) System.Threading.Thread.Sleep(100);
-            Device.Post(() => ScannerNet.Scanner.Scan(barcode));
-            System.Threading.Thread.Sleep(400);
-        }
-
-        static bool Gone<T>() where T : Form
-        {
-            for (int i = 0; i < 50 && Device.IsOpen<T>(); i++) System.Threading.Thread.Sleep(100);
-            return !Device.IsOpen<T>();
         }
 
         static string[] Fields(string file, int line)
@@ -75,7 +55,7 @@ namespace MART.Tests
             Device.Click(form, "savePictureBox");
             Assert.Contains("상품조회를 먼저하십시오", Device.Answer());
 
-            Scan(form, "8801111111111");
+            Device.Scan("8801111111111");
             Assert.Equal("콜라", Device.Text(form, "goodsNameTextBox"));
             Device.Type(form, "prSaleTextBox", "1,300");
             Device.Click(form, "savePictureBox");
@@ -85,7 +65,7 @@ namespace MART.Tests
             Device.Click(form, "savePictureBox");
 
             // an unknown barcode: the new-product prompt, then the product change goes on with it
-            Scan(form, "8809999999999");
+            Device.Scan("8809999999999");
             Assert.Contains("미등록 상품", Device.Answer(DialogResult.Yes));
             InputGoodsHelpForm help = Device.Screen<InputGoodsHelpForm>();
             Assert.Equal("8809999999999", Device.Text(help, "barcodeTextBox"));
@@ -95,12 +75,12 @@ namespace MART.Tests
             Device.Type(help, "prBuyTextBox", "700");
             Device.Type(help, "prSaleTextBox", "1,000");
             Device.Click(help, "savePictureBox");
-            Assert.True(Gone<InputGoodsHelpForm>());
+            Device.Until(() => !Device.IsOpen<InputGoodsHelpForm>());
             Assert.Equal("새과자", Device.Text(form, "goodsNameTextBox"));
             Device.Type(form, "prSaleTextBox", "1,100");
             Device.Click(form, "savePictureBox");
             Device.Click(form, "closePictureBox");
-            Assert.True(Gone<UnitamtForm>());
+            Device.Until(() => !Device.IsOpen<UnitamtForm>());
 
             Assert.Equal(3, Device.DbFile("NEW_UNITAMT.txt").Length);
             Assert.Equal(new[] { "8801111111111", "콜라", "1300" }, Fields("NEW_UNITAMT.txt", 0).Skip(1).Take(4).Where((f, i) => i != 2));
@@ -121,7 +101,7 @@ namespace MART.Tests
             Assert.Contains("박스상품조회를 먼저하십시오", Device.Answer());
 
             // a box the master already links: its inner product and quantity come up
-            Scan(form, "8803333333333");
+            Device.Scan("8803333333333");
             Assert.Equal("콜라", Device.Text(form, "goodsNameTextBox"));
             Assert.Equal("24", Device.Text(form, "qtyNepumTextBox"));
             Device.Type(form, "qtyNepumTextBox", "20");
@@ -147,7 +127,7 @@ namespace MART.Tests
             Assert.Contains("저장하시겠습니까", Device.Answer(DialogResult.Yes));
 
             // the first link again: it was entered here, so it may be deleted
-            Scan(form, "8803333333333");
+            Device.Scan("8803333333333");
             Assert.Equal("20", Device.Text(form, "qtyNepumTextBox"));
             Device.Click(form, "cancelPictureBox");
             Assert.Contains("삭제하시겠습니까", Device.Answer(DialogResult.Yes));
@@ -174,7 +154,7 @@ namespace MART.Tests
             Device.Key(form, "barcodeTextBox", Keys.Enter);
             Assert.Contains("이미 등록된 상품입니다", Device.Answer());
 
-            Scan(form, "8807777777777");
+            Device.Scan("8807777777777");
             Device.Type(form, "goodsNameTextBox", "새라면");
             Device.Click(form, "savePictureBox");
             Assert.Contains("판매가를 입력하세요", Device.Answer());
@@ -190,8 +170,7 @@ namespace MART.Tests
             Device.Key(form, "prSaleTextBox", Keys.Enter);
             Assert.Contains("통합우유", Device.Answer());
             Device.Click(form, "closePictureBox");
-            Gone<InputGoodsForm>();
-            Assert.True(Gone<InputGoodsForm>(), "DBG " + Device.Ui(() => string.Join("; ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " vis=" + f.Visible + " modal=" + f.Modal + " dr=" + f.DialogResult + " text=" + f.Text))));
+            Device.Until(() => !Device.IsOpen<InputGoodsForm>());
 
             Assert.Equal(new[] { "001", "8807777777777", "새라면", "", "0", "1200" }, Fields("NEW_INPUTGOODS.txt", 0).Take(6));
             Assert.Equal(new[] { "001", "8808888888888", "통합우유", "1L", "1800", "2500" }, Fields("NEW_INPUTGOODS.txt", 1).Take(6));
@@ -208,7 +187,7 @@ namespace MART.Tests
             Device.Click(form, "savePictureBox");
             Assert.Contains("상품조회를 먼저하십시오", Device.Answer());
 
-            Scan(form, "8801111111111");
+            Device.Scan("8801111111111");
             Assert.Equal("콜라", Device.Text(form, "goodsNameTextBox"));
             Device.Type(form, "qtySilsaTextBox", "7");
             Assert.Equal("10", Device.Text(form, "qtyStockLabel"));
@@ -218,12 +197,12 @@ namespace MART.Tests
             Device.Type(form, "qtySilsaTextBox", "5");
             Device.Key(form, "qtySilsaTextBox", Keys.Enter);
 
-            Scan(form, "8809999999999");
+            Device.Scan("8809999999999");
             Assert.Contains("미등록 상품", Device.Answer(DialogResult.No));
             Assert.Equal("미등록 상품!!", Device.Text(form, "specLabel"));
 
             // the first product again shows its count so far; delete it
-            Scan(form, "8801111111111");
+            Device.Scan("8801111111111");
             Assert.Equal("7", Device.Ui(() => ((DataGridCustomColumns.UserControlLabel)Device.Get(form, "qtySilsaAccumulationUserControlLabel")).UserText));
             Device.Click(form, "deletePictureBox");
             Assert.Contains("삭제하시겠습니까", Device.Answer(DialogResult.Yes));
@@ -242,7 +221,7 @@ namespace MART.Tests
         {
             Form menu = Login();
             BarcodeForm form = Open<BarcodeForm>(menu, "menu5PictureBox", "barcodePictureBox");
-            Scan(form, "8801111111111");
+            Device.Scan("8801111111111");
             Assert.Equal("콜라", Device.Text(form, "goodsNameTextBox"));
             Device.Click(form, "savePictureBox");
             Assert.Contains("인쇄수량을 입력하세요", Device.Answer());
@@ -253,7 +232,7 @@ namespace MART.Tests
             Device.Type(form, "qtyPrintTextBox", "2");
             Device.Key(form, "qtyPrintTextBox", Keys.Enter);
 
-            Scan(form, "8809999999999");
+            Device.Scan("8809999999999");
             Assert.Contains("미등록 상품", Device.Answer(DialogResult.No));
 
             Device.Type(form, "barcodeTextBox", "8801111111111");

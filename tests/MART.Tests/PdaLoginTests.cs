@@ -37,8 +37,7 @@ namespace MART.Tests
             Device.Answer(DialogResult.Yes);
             MenuForm menu = Device.Screen<MenuForm>();
             Device.Click(menu, "menuButtomLogoutPictureBox");
-            for (int i = 0; i < 50 && Device.IsOpen<MenuForm>(); i++) System.Threading.Thread.Sleep(100);
-            Assert.False(Device.IsOpen<MenuForm>());
+            Device.Until(() => !Device.IsOpen<MenuForm>());
             Assert.True(Device.Ui(() => main.Visible));
             Assert.Equal("", Device.Text(main, "passwordTextBox"));
             Device.Stop();

@@ -32,24 +32,7 @@ namespace MART.Tests
                 new[] { "MS_TRD.txt", Device.Row("001", "000001", "가나상사", "B", "0", "0", "0", "F") },
                 new[] { "MS_CODE.txt", Device.Row(code) },
                 new[] { "MS_GOODS_00000000000000-99999999999999.txt", Goods(Cola, "콜라", "1500", "1000", "0"), Goods(Beer, "맥주", "2000", "1100", "100"), Goods(Cider, "사이다", "1400", "900", "0") } }).ToArray());
-            MainForm main = Device.Screen<MainForm>();
-            Device.Type(main, "idTextBox", "000001");
-            Device.Type(main, "passwordTextBox", "1234");
-            Device.Click(main, "loginPictureBox");
-            Device.Answer(DialogResult.Yes);
-            return Device.Screen<MenuForm>();
-        }
-
-        static void Until(System.Func<bool> done, [System.Runtime.CompilerServices.CallerLineNumber] int line = 0)
-        {
-            for (int i = 0; i < 100 && !done(); i++) Thread.Sleep(100);
-            Assert.True(done(), "line " + line);
-        }
-
-        static string Statistics(string gubun)
-        {
-            string line = Device.DbFile("STATISTICS.txt").FirstOrDefault(l => l.StartsWith(gubun + "†"));
-            return line == null ? "" : string.Join("/", line.Split('†').Skip(1).Take(2));
+            return Device.Login("000001", "1234");
         }
 
         static Form OpenOrder(Form menu)
@@ -57,12 +40,6 @@ namespace MART.Tests
             Device.Click(menu, "menu1PictureBox");
             Device.Click(menu, "orderPictureBox");
             return Device.Screen<OrderForm>();
-        }
-
-        static void Find(Form form, string barcode)
-        {
-            Device.Type(form, "barcodeTextBox", barcode);
-            Device.Key(form, "barcodeTextBox", Keys.Enter);
         }
 
         static Form OpenBuy(Form menu)
@@ -80,7 +57,7 @@ namespace MART.Tests
             Device.Type(help, "trdTextBox", "가나");
             Device.Click(help, "searchPictureBox");
             Device.Click(help, "okPictureBox");
-            Until(() => Device.Text(buy, "trdplComboBox") == "[000001] 가나상사");
+            Device.Until(() => Device.Text(buy, "trdplComboBox") == "[000001] 가나상사");
         }
 
         static string[] Lines(string file, params int[] columns)
@@ -99,41 +76,41 @@ namespace MART.Tests
             Assert.Contains("수량을 입력하세요", Device.Answer());
             Device.Type(order, "qtyOrderTextBox", "3");
             Device.Click(order, "savePictureBox");
-            Find(order, Beer);
+            Device.Find(order, "barcodeTextBox", Beer);
             Assert.Equal("맥주", Device.Text(order, "goodsNameTextBox"));
             Device.Type(order, "qtyOrderTextBox", "2");
             Device.Click(order, "savePictureBox");
-            Find(order, Unknown);
+            Device.Find(order, "barcodeTextBox", Unknown);
             Assert.Contains("미등록 상품", Device.Answer(DialogResult.Yes));
             InputGoodsHelpForm help = Device.Screen<InputGoodsHelpForm>();
             Device.Type(help, "goodsNameTextBox", "새상품");
             Device.Type(help, "prBuyTextBox", "700");
             Device.Type(help, "prSaleTextBox", "1000");
             Device.Click(help, "savePictureBox");
-            Until(() => Device.Text(order, "goodsNameTextBox") == "새상품");
+            Device.Until(() => Device.Text(order, "goodsNameTextBox") == "새상품");
             Device.Type(order, "qtyOrderTextBox", "1");
             Device.Click(order, "savePictureBox");
-            Find(order, Cider);
+            Device.Find(order, "barcodeTextBox", Cider);
             Assert.Equal("5", Device.Text(order, "qtyOrderTextBox"));
             Device.Click(order, "deletePictureBox");
             Assert.Contains("삭제하시겠습니까", Device.Answer(DialogResult.Yes));
             Device.Click(order, "closePictureBox");
             Device.Answer(DialogResult.Yes);
-            Until(() => !Device.IsOpen<OrderForm>());
+            Device.Until(() => !Device.IsOpen<OrderForm>());
             Assert.Equal(new[] { "2/" + Cola + "/3/1000/1500", "2/" + Beer + "/2/1100/2000", "2/" + Unknown + "/1/700/1000" },
                 Lines("NEW_ORDER_REQUEST.txt", 1, 2, 5, 6, 7));
-            Assert.Equal("/3", Statistics("발주요청"));
+            Assert.Equal("/3", Device.Statistics("발주요청"));
 
             // a delete alone, then close: the file loses the row
             order = OpenOrder(menu);
-            Find(order, Cola);
+            Device.Find(order, "barcodeTextBox", Cola);
             Device.Click(order, "deletePictureBox");
             Device.Answer(DialogResult.Yes);
             Device.Click(order, "closePictureBox");
             Device.Answer(DialogResult.Yes);
-            Until(() => !Device.IsOpen<OrderForm>());
+            Device.Until(() => !Device.IsOpen<OrderForm>());
             Assert.Equal(2, Device.DbFile("NEW_ORDER_REQUEST.txt").Length);
-            Assert.Equal("/2", Statistics("발주요청"));
+            Assert.Equal("/2", Device.Statistics("발주요청"));
             Device.Stop();
         }
 
@@ -147,26 +124,26 @@ namespace MART.Tests
             Assert.Contains("매입처를 선택하세요", Device.Answer());
             Device.Click(buy, "orderPictureBox");
             Device.Click(Device.Screen<OrderHelpForm>(), "savePictureBox");
-            Until(() => Device.Text(buy, "trdplComboBox") == "[000001] 가나상사");
+            Device.Until(() => Device.Text(buy, "trdplComboBox") == "[000001] 가나상사");
             Device.Ui(() => ((CheckBox)Device.Get(buy, "sameQtyCheckBox")).Checked = true);
             Device.Click(buy, "nextPictureBox");
-            Until(() => Device.Text(buy, "qtyBuyTextBox") == "6");
+            Device.Until(() => Device.Text(buy, "qtyBuyTextBox") == "6");
             Device.Scan(Beer);
-            Until(() => Device.Text(buy, "goodsNameTextBox") == "맥주");
+            Device.Until(() => Device.Text(buy, "goodsNameTextBox") == "맥주");
             Device.Type(buy, "qtyBuyTextBox", "2");
-            Find(buy, Unknown);
+            Device.Find(buy, "barcodeTextBox", Unknown);
             Assert.Contains("미등록 상품", Device.Answer(DialogResult.Yes));
             Form help = Device.Screen<InputGoodsHelpForm>();
             Device.Type(help, "goodsNameTextBox", "새상품");
             Device.Type(help, "prBuyTextBox", "700");
             Device.Type(help, "prSaleTextBox", "1000");
             Device.Click(help, "savePictureBox");
-            Until(() => Device.Text(buy, "goodsNameTextBox") == "새상품");
+            Device.Until(() => Device.Text(buy, "goodsNameTextBox") == "새상품");
             Device.Click(buy, "calculatorPictureBox");
             Form profit = Device.Screen<SaleProfitHelpForm>();
             Device.Type(profit, "prSaleTextBox", "1300");
             Device.Click(profit, "savePictureBox");
-            Until(() => !Device.IsOpen<SaleProfitHelpForm>());
+            Device.Until(() => !Device.IsOpen<SaleProfitHelpForm>());
             Device.Click(buy, "completePictureBox");
             Assert.Contains("저장하시겠습니까", Device.Answer(DialogResult.Yes));
             Assert.Contains("정상적으로 저장", Device.Answer(DialogResult.No));
@@ -175,7 +152,7 @@ namespace MART.Tests
             // code / prBuy / prBuyNet / qtyBuy / prSale: the bottle deposit (100) is in both saved prices
             Assert.Equal(new[] { Cola + "/1000/909.09/6/1500", Beer + "/1100/1009.09/2/2000", Unknown + "/700/636.36/1/1300" },
                 Lines("NEW_BUY_D." + key + ".txt", 3, 6, 7, 8, 14));
-            Assert.Equal("1/3", Statistics("매입등록"));
+            Assert.Equal("1/3", Device.Statistics("매입등록"));
 
             PickSupplier(buy);
             Device.Ui(() => ((ComboBox)Device.Get(buy, "buyInformationComboBox")).SelectedIndex = 1);
@@ -184,10 +161,10 @@ namespace MART.Tests
             Device.Click(buy, "goodsAllDeletePictureBox");
             Assert.Contains("삭제하시겠습니까", Device.Answer(DialogResult.Yes));
             Assert.Contains("삭제하였습니다", Device.Answer(DialogResult.Yes));
-            Until(() => !Device.IsOpen<BuyForm>());
+            Device.Until(() => !Device.IsOpen<BuyForm>());
             Assert.Empty(Device.DbFile("NEW_BUY_D." + key + ".txt"));
             Assert.Empty(Device.DbFile("NEW_BUY_H." + key + ".txt"));
-            Assert.Equal("0/0", Statistics("매입등록"));
+            Assert.Equal("0/0", Device.Statistics("매입등록"));
             Device.Stop();
         }
 
@@ -203,7 +180,7 @@ namespace MART.Tests
             Assert.Equal(2, Device.Ui(() => ((ComboBox)Device.Get(buy, "buyGubunComboBox")).SelectedIndex));
             Device.Click(buy, "nextPictureBox");
             Assert.Contains("이미 공병반품된 전표", Device.Answer(DialogResult.Yes));
-            Until(() => Device.Text(buy, "qtyBuyTextBox") == "3");
+            Device.Until(() => Device.Text(buy, "qtyBuyTextBox") == "3");
             Assert.Equal(new[] { "1,000", "909.09" }, new[] { Device.Text(buy, "prBuyTextBox"), Device.Text(buy, "prBuyNetTextBox") });
 
             System.IO.File.Delete(System.IO.Path.Combine(Device.Db, "NEW_BUY_D." + key + ".txt"));
@@ -211,8 +188,8 @@ namespace MART.Tests
             Device.Click(buy, "completePictureBox");
             Device.Answer(DialogResult.Yes);
             Assert.Contains("저장에 실패", Device.Answer());
-            Until(() => !Device.IsOpen<BuyForm>());
-            Assert.Equal("", Statistics("매입등록"));
+            Device.Until(() => !Device.IsOpen<BuyForm>());
+            Assert.Equal("", Device.Statistics("매입등록"));
 
             // the slip again, whose delete then fails (its header file made undeletable, where the
             // file system lets chattr do so): the screen closes without a word of success
@@ -224,7 +201,7 @@ namespace MART.Tests
             Device.Ui(() => ((ComboBox)Device.Get(buy, "buyInformationComboBox")).SelectedIndex = 1);
             Device.Click(buy, "nextPictureBox");
             Device.Answer(DialogResult.Yes);
-            Until(() => Device.Text(buy, "qtyBuyTextBox") == "3");
+            Device.Until(() => Device.Text(buy, "qtyBuyTextBox") == "3");
             System.Diagnostics.Process chattr = System.Diagnostics.Process.Start("chattr", "+i \"" + header + "\"");
             chattr.WaitForExit();
             if (chattr.ExitCode == 0)
@@ -233,11 +210,11 @@ namespace MART.Tests
                     Device.Click(buy, "goodsAllDeletePictureBox");
                     Assert.Contains("삭제하시겠습니까", Device.Answer(DialogResult.Yes));
                     Assert.Contains("삭제에 실패", Device.Answer());
-                    Until(() => !Device.IsOpen<BuyForm>());
+                    Device.Until(() => !Device.IsOpen<BuyForm>());
                     Assert.Throws<System.TimeoutException>(() => Device.Answer(DialogResult.Yes, 2));
                 }
                 finally { System.Diagnostics.Process.Start("chattr", "-i \"" + header + "\"").WaitForExit(); }
-            Assert.Equal("", Statistics("매입등록"));
+            Assert.Equal("", Device.Statistics("매입등록"));
             Device.Stop();
         }
     }

@@ -34,21 +34,10 @@ namespace MART.Tests
             string store = Device.Row(new[] { "001" }.Concat(Enumerable.Repeat("", 39)).Concat(new[] { new string('0', 200) }).Concat(Enumerable.Repeat("", 9)).ToArray());
             Device.Start(settings, files.Concat(new[] { new[] { "MS_SAWON.txt", sawon }, new[] { "MS_STORE.txt", store },
                 new[] { "MS_TRD.txt", Device.Row("001", "T01", "대한음료", "", "", "", "", "") } }).ToArray());
-            MainForm main = Device.Screen<MainForm>();
-            Device.Type(main, "idTextBox", "000001");
-            Device.Type(main, "passwordTextBox", "1234");
-            Device.Click(main, "loginPictureBox");
-            Device.Answer(DialogResult.Yes);
-            MenuForm menu = Device.Screen<MenuForm>();
+            Form menu = Device.Login("000001", "1234");
             Device.Click(menu, panel);
             Device.Click(menu, entry);
             return Device.Screen<T>();
-        }
-
-        static string Statistics(string gubun)
-        {
-            string line = Device.DbFile("STATISTICS.txt").FirstOrDefault(l => l.StartsWith(gubun + "†"));
-            return line == null ? "" : string.Join("/", line.Split('†').Skip(1).Take(2));
         }
 
         static string[] Column(string file, int column)
@@ -76,7 +65,7 @@ namespace MART.Tests
             Device.Click(f, "closePictureBox");
             Assert.Contains("창을 닫으", Device.Answer(DialogResult.Yes));
             Assert.Equal(new[] { Cola + "/1000", Cider + "/900" }, Device.DbFile("NEW_SPC_REQUEST.txt").Select(l => l.Split('†')[2] + "/" + l.Split('†')[4]));
-            Assert.Equal("/2", Statistics("행사요청"));
+            Assert.Equal("/2", Device.Statistics("행사요청"));
 
             MenuForm menu = Device.Screen<MenuForm>();
             Device.Click(menu, "menu5PictureBox");
@@ -90,7 +79,7 @@ namespace MART.Tests
             Device.Click(f, "closePictureBox");
             Assert.Contains("창을 닫으", Device.Answer(DialogResult.Yes));
             Assert.Equal(new[] { Cider }, Column("NEW_SPC_REQUEST.txt", 2));
-            Assert.Equal("/1", Statistics("행사요청"));
+            Assert.Equal("/1", Device.Statistics("행사요청"));
             Device.Stop();
         }
 
@@ -163,7 +152,7 @@ namespace MART.Tests
             // header: ... 4 dsSale, 5 amtSale, 7 amtCash, 10 amtTrust, 15 dcReceipt, 21 cdMember
             Assert.Equal(new[] { "0001/S/4200/0/4200/100/M0001", "0002/B/1200/1200/0/0/" }, Device.DbFile("NEW_SALE_H.txt")
                 .Select(l => l.Split('†')).Select(h => string.Join("/", h[3], h[4], h[5], h[7], h[10], h[15], h[21])));
-            Assert.Equal("2/3", Statistics("판매등록"));
+            Assert.Equal("2/3", Device.Statistics("판매등록"));
 
             Pick(f, "trdplComboBox", 0);
             Pick(f, "saleInformationComboBox", 1);
@@ -188,7 +177,7 @@ namespace MART.Tests
             Device.Click(f, "closePictureBox");
             Device.Answer(DialogResult.Yes);
             Assert.Equal(new[] { "0001/4200/100" }, Device.DbFile("NEW_SALE_H.txt").Select(l => l.Split('†')).Select(h => h[3] + "/" + h[5] + "/" + h[15]));
-            Assert.Equal("1/2", Statistics("판매등록"));
+            Assert.Equal("1/2", Device.Statistics("판매등록"));
             Device.Stop();
         }
 
@@ -230,7 +219,7 @@ namespace MART.Tests
             Device.Click(f, "closePictureBox");
             Device.Answer(DialogResult.Yes);
             Assert.Equal(new[] { "001†0†" + Juice + "†주스†2000" }, Device.DbFile("NEW_SPC_REQUEST.txt").Select(l => string.Join("†", l.Split('†').Take(5))));
-            Assert.Equal("/1", Statistics("행사요청"));
+            Assert.Equal("/1", Device.Statistics("행사요청"));
             Device.Stop();
         }
     }

@@ -59,8 +59,7 @@ namespace MART.Tests
 
         static void WaitClosed(Form form)
         {
-            for (int i = 0; i < 100 && Device.Ui(() => form.Visible); i++) Thread.Sleep(100);
-            Assert.False(Device.Ui(() => form.Visible), form.GetType().Name + " stays open");
+            Device.Until(() => !Device.Ui(() => form.Visible));
             Thread.Sleep(300);
         }
 
@@ -146,8 +145,7 @@ namespace MART.Tests
                 Form form = OpenSettings();
                 Device.Click(form, "updateButton");
                 Assert.Contains("업데이트를 진행", Device.Answer(DialogResult.Yes));
-                for (int i = 0; i < 100 && !main.IsDisposed; i++) Thread.Sleep(100);
-                Assert.True(main.IsDisposed);    // the program ends for the Updater
+                Device.Until(() => main.IsDisposed);    // the program ends for the Updater
                 Assert.Contains("CreateProcess /Flash Disk/MART_PDA_CE50/Updater.exe", Run.Read(log));
                 Assert.Contains(Device.DbFile("STATISTICS.txt"), l => l.StartsWith("전체받기최종일시†"));
             }
@@ -173,8 +171,7 @@ namespace MART.Tests
 
             // no FTP server: the screen says so and the date stays unwritten
             Device.Click(form, "downloadButton");
-            for (int i = 0; i < 100 && Device.Text(form, "informationLabel") != "FTP세팅 실패!!"; i++) Thread.Sleep(100);
-            Assert.Equal("FTP세팅 실패!!", Device.Text(form, "informationLabel"));
+            Device.Until(() => Device.Text(form, "informationLabel") == "FTP세팅 실패!!");
 
             Process ftp = Process.Start(new ProcessStartInfo("/usr/bin/python3",
                 "\"" + Path.Combine(Run.Root, "stubs/ftp/ftpserver.py") + "\" \"" + root + "\" 21") { UseShellExecute = false });
@@ -201,13 +198,7 @@ namespace MART.Tests
         static Form Login(string empWork, params string[][] files)
         {
             Device.Start(Settings("PDA_GUBUN", "3"), files.Concat(new[] { new[] { "MS_SAWON.txt", Sawon(empWork) } }).ToArray());
-            MainForm main = Device.Screen<MainForm>();
-            Device.Type(main, "idTextBox", "000001");
-            Device.Type(main, "passwordTextBox", "1234");
-            Device.Click(main, "loginPictureBox");
-            // the uncertified-device warning (Yes: go on)
-            for (int i = 0; i < 30 && !Device.IsOpen<MenuForm>(); i++) try { Device.Answer(DialogResult.Yes, 1); } catch (TimeoutException) { }
-            return Device.Screen<MenuForm>();
+            return Device.Login("000001", "1234");
         }
 
         // the menu's group button, then the entry; returns the screen that opened
@@ -293,8 +284,7 @@ namespace MART.Tests
             Device.Click(menu, "menu4PictureBox");
             Device.Click(menu, "quickReportPictureBox");
             Assert.Contains("속보 txt파일을 읽어올 수 없습니다", Device.Answer());
-            for (int i = 0; i < 50 && Device.IsOpen<QuickReportForm>(); i++) Thread.Sleep(100);
-            Assert.False(Device.IsOpen<QuickReportForm>());
+            Device.Until(() => !Device.IsOpen<QuickReportForm>());
             Device.Stop();
         }
 

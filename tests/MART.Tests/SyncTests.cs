@@ -22,13 +22,9 @@ namespace MART.Tests
         // Logs in (settings password 4171 needs no staff file), opens the transfer screen from the menu.
         static Form Open(string id = "000001", string pw = "4171", bool trans = true)
         {
-            MainForm main = Device.Screen<MainForm>();
-            Device.Type(main, "idTextBox", id);
-            Device.Type(main, "passwordTextBox", pw);
-            Device.Click(main, "loginPictureBox");
-            Device.Answer(DialogResult.Yes);
-            if (!trans) return Device.Screen<MenuForm>();
-            Device.Click(Device.Screen<MenuForm>(), "transDataPictureBox");
+            Form menu = Device.Login(id, pw);
+            if (!trans) return menu;
+            Device.Click(menu, "transDataPictureBox");
             return Device.Screen<TransDataForm>();
         }
 
