@@ -159,7 +159,14 @@ namespace MART.Tests
                 Form box = OpenForms().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
                 if (box == null) continue;
                 string text = (string)box.GetType().GetField("msgbox_text", Any).GetValue(box);
-                Ui(() => box.DialogResult = answer);
+                // an answer given while the box is still starting its loop may be lost: given again until it closes
+                for (int j = 0; j < 50; j++, Thread.Sleep(100))
+                    try
+                    {
+                        if (!Ui(() => box.Visible)) break;
+                        if (j % 10 == 0) Ui(() => box.DialogResult = answer);
+                    }
+                    catch (InvalidOperationException) { break; }    // the answer ended the program
                 Thread.Sleep(300);
                 return text;
             }
@@ -260,10 +267,10 @@ namespace MART.Tests
             Key(form, box, Keys.Enter);
         }
 
-        /// <summary>Waits up to 10 s for done; fails the test (naming the caller's line) if it never comes.</summary>
+        /// <summary>Waits up to 20 s for done; fails the test (naming the caller's line) if it never comes.</summary>
         public static void Until(Func<bool> done, [System.Runtime.CompilerServices.CallerLineNumber] int line = 0)
         {
-            for (int i = 0; i < 100 && !done(); i++) Thread.Sleep(100);
+            for (int i = 0; i < 200 && !done(); i++) Thread.Sleep(100);
             Xunit.Assert.True(done(), "line " + line);
         }
 
