@@ -1,9 +1,10 @@
 /* Stand-in for Windows CE's coredll.dll (also loaded as "Coredll.dll"): the functions the PDA
-   programs call. Windows, power and device calls are plain: they report success and do nothing
-   harmful. Real work where a job depends on it: CreateMutex reports an existing name with error
-   183 (ERROR_ALREADY_EXISTS) across processes, CreateProcess starts "mono <name>.exe",
-   keybd_event sends the key to the focused X window through XTest, Get/SetSystemTime keep the
-   device clock (an offset to this machine's clock, which is not changed). */
+   programs call. A window search finds only the shell's taskbar and soft keyboard; window, power
+   and device calls are plain: they report success and do nothing harmful. Real work where a job
+   depends on it: CreateMutex reports an existing name with error 183 (ERROR_ALREADY_EXISTS)
+   across processes, CreateProcess starts "mono <name>.exe", keybd_event sends the key to the
+   focused X window through XTest, Get/SetSystemTime keep the device clock (an offset to this
+   machine's clock, which is not changed). */
 #include "stub.h"
 #include <errno.h>
 #include <fcntl.h>
@@ -17,9 +18,12 @@
 #define ERROR_NOT_SUPPORTED 50
 #define ERROR_ALREADY_EXISTS 183
 
-/* ---- windows: plain ---- */
-void *FindWindow(const char *cls, const char *name) { return (void *)1; }
-void *FindWindowW(const char *cls, const char *name) { errno = 0; return (void *)1; }
+/* ---- windows: only the device shell's taskbar and soft keyboard exist; moves and shows are plain ---- */
+void *FindWindow(const char *cls, const char *name)
+{
+    return cls && (strcmp(cls, "HHTaskBar") == 0 || strcmp(cls, "SipWndClass") == 0) ? (void *)1 : NULL;
+}
+void *FindWindowW(const char *cls, const char *name) { errno = 0; return FindWindow(cls, name); }
 int ShowWindow(void *hwnd, int cmd) { return 1; }
 void SetForegroundWindow(void *hwnd) { }
 void *MoveWindow(void *hwnd, int x, int y, int w, int h, int repaint) { errno = 0; return (void *)1; }

@@ -3,7 +3,7 @@
    environment variable WLAN_STATE (read before and written after every call), so a run or a test
    sets it up; without that variable it lives in the process, starting powered on and associated.
    File lines: power=1|0, mac=<client mac>, ap=<ssid>,<rssi>,<channel>,<Mbps>,<bssid> (empty: not
-   associated), scan=<ssid>,<privacy>,<rssi>,<channel>,<bssid>, config=<name>. */
+   associated), scan=<ssid>,<privacy>,<rssi>,<channel>,<Mbps>,<bssid>, config=<name>. */
 #include "stub.h"
 
 #define RADIO_MAX 20
@@ -55,7 +55,7 @@ static void radio_load(void)
                  sscanf(line + 3, "%32[^,],%d,%d,%d,%31s", ssid, &a.rssi, &a.channel, &a.speed, bssid) == 5) {
             strcpy(a.ssid, ssid); radio_mac(bssid, a.bssid); radio.ap = a; radio.associated = 1;
         } else if (strncmp(line, "scan=", 5) == 0 && radio.scanCount < RADIO_MAX &&
-                 sscanf(line + 5, "%32[^,],%d,%d,%d,%31s", ssid, &a.privacy, &a.rssi, &a.channel, bssid) == 5) {
+                 sscanf(line + 5, "%32[^,],%d,%d,%d,%d,%31s", ssid, &a.privacy, &a.rssi, &a.channel, &a.speed, bssid) == 6) {
             strcpy(a.ssid, ssid); radio_mac(bssid, a.bssid); radio.scan[radio.scanCount++] = a;
         } else if (strncmp(line, "config=", 7) == 0 && radio.configCount < RADIO_MAX)
             snprintf(radio.config[radio.configCount++], 33, "%s", line + 7);
@@ -79,8 +79,8 @@ static void radio_save(void)
     }
     for (int i = 0; i < radio.scanCount; i++) {
         radio_ap *a = &radio.scan[i]; m = a->bssid;
-        fprintf(f, "scan=%s,%d,%d,%d,%02x:%02x:%02x:%02x:%02x:%02x\n", a->ssid, a->privacy, a->rssi, a->channel,
-                m[0], m[1], m[2], m[3], m[4], m[5]);
+        fprintf(f, "scan=%s,%d,%d,%d,%d,%02x:%02x:%02x:%02x:%02x:%02x\n", a->ssid, a->privacy, a->rssi, a->channel,
+                a->speed, m[0], m[1], m[2], m[3], m[4], m[5]);
     }
     for (int i = 0; i < radio.configCount; i++) fprintf(f, "config=%s\n", radio.config[i]);
     fclose(f);

@@ -158,6 +158,31 @@ namespace MART.Tests
         }
 
         [Fact]
+        public void Settings_backup_and_remote_buttons_start_their_device_programs()
+        {
+            string log = Path.Combine(Run.TempDir("pda-backup-remote"), "stub.log");
+            string oldLog = Environment.GetEnvironmentVariable("STUB_LOG");
+            Environment.SetEnvironmentVariable("STUB_LOG", log);
+            try
+            {
+                Device.Start();
+                Form form = OpenSettings();
+                Device.Click(form, "backupButton");
+                Assert.Contains("백업관리 프로그램", Device.Answer(DialogResult.Yes));
+                Device.Click(form, "remoteButton");
+                Assert.Contains("원격 연결프로그램", Device.Answer(DialogResult.Yes));
+                Device.Until(() => Run.Read(log).Contains("Remote.exe"));
+                Assert.Equal(new[] { "CreateProcess /Flash Disk/xPIMS/MS-BACKUP.exe ", "CreateProcess /Flash Disk/MART_PDA_CE50/Remote.exe " },
+                    File.ReadAllLines(log).Where(l => l.StartsWith("CreateProcess")));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("STUB_LOG", oldLog);
+                Device.Stop();
+            }
+        }
+
+        [Fact]
         public void Settings_unity_download_fetches_the_unity_goods_files_over_FTP()
         {
             string root = Run.TempDir("pda-unity-ftp");
@@ -181,7 +206,7 @@ namespace MART.Tests
                 Device.Click(form, "downloadButton");
                 Assert.Contains("통합상품 내려받기가 완료되었습니다", Device.Answer(DialogResult.OK, 60));
             }
-            finally { ftp.Kill(); }
+            finally { Run.Stop(ftp); }
             string local = Path.Combine(Device.Db, "UNITY_FILE_DB");
             Assert.Equal(new[] { "UNITY_GOODS_1.txt", "UNITY_GOODS_2.txt" }, Directory.GetFiles(local).Select(Path.GetFileName).OrderBy(f => f));
             Assert.Equal("8809876543210†배\n", File.ReadAllText(Path.Combine(local, "UNITY_GOODS_2.txt")));

@@ -66,7 +66,7 @@ namespace MART.Tests
             }
             finally
             {
-                if (!p.HasExited) p.Kill();
+                Run.Stop(p);
             }
         }
     }

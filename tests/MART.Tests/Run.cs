@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Net.Sockets;
 using System.Threading;
 using Xunit;
 
@@ -69,8 +70,27 @@ namespace MART.Tests
                 if (p.WaitForExit(1000)) return true;
                 Xdo("key Return");
             }
-            p.Kill();
+            Stop(p);
             return false;
+        }
+
+        /// <summary>Answers the program's first-start boxes with Return until it accepts a connection on port.</summary>
+        public static void WaitListening(Process p, int port, int seconds = 60)
+        {
+            for (int i = 0; ; i++)
+            {
+                try { using (new TcpClient("127.0.0.1", port)) return; }
+                catch (SocketException) { if (i >= seconds || p.HasExited) throw; }
+                Xdo("key Return");
+                Thread.Sleep(1000);
+            }
+        }
+
+        /// <summary>Ends the program and waits until it has ended (its ports and files are free again).</summary>
+        public static void Stop(Process p)
+        {
+            if (!p.HasExited) p.Kill();
+            p.WaitForExit();
         }
 
         public static string Read(string path)

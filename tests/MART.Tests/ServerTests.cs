@@ -167,7 +167,7 @@ namespace MART.Tests
                 using (new TcpClient("127.0.0.1", 4601))
                     Thread.Sleep(2000);
             }
-            finally { p.Kill(); }
+            finally { Run.Stop(p); }
             Assert.Contains("TargetPath=" + dir + "/MART_PDA_SERVER.exe", Run.Read(lnk));
             Assert.Contains("†서버시작†90†샘플마트(0001) 포트 4600 대기", Log(dir, "90"));
             Assert.Contains("†접속†90†PDA 연결 127.0.0.1", Log(dir, "90"));

@@ -52,7 +52,7 @@ namespace MART.Tests
                     Process p = Run.Start(pda, "Updater.exe", log);
                     Assert.True(p.WaitForExit(30000));
                 }
-                finally { ftp.Kill(); }
+                finally { Run.Stop(ftp); }
             }
             Assert.Equal("new NOTE.txt", File.ReadAllText(Path.Combine(pda, "NOTE.txt")));
             Assert.Equal("old", File.ReadAllText(Path.Combine(pda, "LastBackup/NOTE.txt")));
@@ -86,7 +86,7 @@ namespace MART.Tests
                     Run.Xdo("key Return");
                     Assert.True(p.WaitForExit(20000));
                 }
-                finally { ftp.Kill(); }
+                finally { Run.Stop(ftp); }
             }
             Assert.Equal("new NOTE.txt", File.ReadAllText(Path.Combine(pda, "NOTE.txt")));
 
@@ -103,7 +103,7 @@ namespace MART.Tests
             {
                 File.Delete(Path.Combine(pda, "../../ftp", RemoteDir, "UpdateFiles.xml"));
                 try { HandsOver(pda); }
-                finally { ftp.Kill(); }
+                finally { Run.Stop(ftp); }
             }
             Assert.False(Directory.Exists(Path.Combine(pda, "Update01")));
             Assert.Equal("old", File.ReadAllText(Path.Combine(pda, "NOTE.txt")));
@@ -133,7 +133,7 @@ namespace MART.Tests
         {
             string state = Path.Combine(Run.TempDir(name), "radio.txt");
             File.WriteAllText(state, "power=1\nmac=02:00:00:00:00:01\nap=SHOP,-60,11,54,0a:1b:2c:3d:4e:5f\n" +
-                "scan=SHOP,1,-60,11,0a:1b:2c:3d:4e:5f\nscan=BACKROOM,0,-70,1,0a:1b:2c:3d:4e:60\nconfig=SHOP\n");
+                "scan=SHOP,1,-60,11,54,0a:1b:2c:3d:4e:5f\nscan=BACKROOM,0,-70,1,11,0a:1b:2c:3d:4e:60\nconfig=SHOP\n");
             Environment.SetEnvironmentVariable("WLAN_STATE", state);
             return state;
         }
@@ -201,6 +201,7 @@ namespace MART.Tests
 
             Assert.Equal(0, wlan.SetAssociatedSsid("BACKROOM", ""));
             Assert.Equal(-70, wlan.GetRssiValue());
+            Assert.Equal(11, wlan.GetLinkSpeed());
             Assert.True(wlan.SetWlanPwrOff());
             Assert.Equal(0, wlan.GetMediaConnStatus());
             Assert.True(wlan.SetWlanPwrOn());
