@@ -217,6 +217,9 @@ namespace MART.Tests
         public static void Click(Form form, string control)
         {
             object c = Get(form, control);    // a wrong name fails the test here
+            // the pointer on the screen, as the user's tap: the keys the screen's keypad sends (keybd_event) reach its window
+            System.Drawing.Rectangle b = Ui(() => form.Bounds);
+            Run.Xdo("mousemove " + (b.X + b.Width / 2) + " " + (b.Y + b.Height / 2));
             Post(() =>
             {
                 if (c is MenuItem) ((MenuItem)c).PerformClick();

@@ -62,13 +62,14 @@ namespace MART.Tests
                 p.WaitForExit(5000);
         }
 
-        /// <summary>Presses Return every second until the process ends (answers its message boxes).</summary>
+        /// <summary>Presses Return every second until the process ends (answers its message boxes); the pointer goes to
+        /// the screen's centre, onto the box, since the window manager gives the keys to the window under it.</summary>
         public static bool WaitAnswering(Process p, int seconds)
         {
             for (int i = 0; i < seconds; i++)
             {
                 if (p.WaitForExit(1000)) return true;
-                Xdo("key Return");
+                Xdo("mousemove --polar 0 0 key Return");
             }
             Stop(p);
             return false;
@@ -81,7 +82,7 @@ namespace MART.Tests
             {
                 try { using (new TcpClient("127.0.0.1", port)) return; }
                 catch (SocketException) { if (i >= seconds || p.HasExited) throw; }
-                Xdo("key Return");
+                Xdo("mousemove --polar 0 0 key Return");
                 Thread.Sleep(1000);
             }
         }

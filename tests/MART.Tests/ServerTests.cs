@@ -161,8 +161,7 @@ namespace MART.Tests
             Process p = Run.Start(dir, "MART_PDA_SERVER.exe", Path.Combine(dir, "stub.log"));
             try
             {
-                // Return answers "시작프로그램에 자동 등록되었습니다."; then the windows listen
-                for (int i = 0; i < 30 && !Log(dir, "90").Contains("서버시작"); i++) { Run.Xdo("key Return"); Thread.Sleep(1000); }
+                Run.WaitListening(p, 4600);    // answers "시작프로그램에 자동 등록되었습니다."; then the windows listen
                 using (new TcpClient("127.0.0.1", 4600))
                 using (new TcpClient("127.0.0.1", 4601))
                     Thread.Sleep(2000);
