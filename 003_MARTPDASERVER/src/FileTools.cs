@@ -20,7 +20,10 @@ namespace MART_PDA_SERVER
             DirectoryInfo di = new DirectoryInfo(tmpFilePath);
             if (!di.Exists)
                 Directory.CreateDirectory(tmpFilePath);
-            myStream = new FileStream(FileName, FileMode.Append, FileAccess.Write);
+            // the windows' socket threads log into one file: a writer waits (up to a second) while another holds it
+            for (int i = 0; myStream == null; i++)
+                try { myStream = new FileStream(FileName, FileMode.Append, FileAccess.Write); }
+                catch (IOException) { if (i == 50) throw; System.Threading.Thread.Sleep(20); }
             myWriter = new StreamWriter(myStream, System.Text.Encoding.Default);
         }
         public void WriteLine(String strLine)

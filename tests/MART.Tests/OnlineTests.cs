@@ -279,7 +279,8 @@ namespace MART.Tests
             Device.Stop();
             string log = Directory.GetDirectories(Path.Combine(Path.GetTempPath(), "mart-tests"), "store-server*").Select(d => Path.Combine(d, "LOG_DATA", "PDA90_LOG_" + StoreServer.Today + ".txt"))
                 .Where(File.Exists).OrderBy(File.GetLastWriteTime).Last();
-            Assert.Contains("†[START]†90†[다운로드]시작", File.ReadAllText(log));
+            // the server writes its log line after the grid of its window has taken the row
+            Device.Until(() => Run.Read(log).Contains("†[START]†90†[다운로드]시작"));
         }
     }
 }
