@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using MART_PDA_CE50;
 using Xunit;
@@ -25,9 +23,6 @@ namespace MART.Tests
         // Configure.xml for mode 2 and StaticClass as login sets it from the DB's staff row; then the menu.
         static Form Online(bool menu = true)
         {
-            for (int i = 0; ; i++)
-                try { new TcpClient("127.0.0.1", 4000).Close(); break; }
-                catch (SocketException) { if (i > 60) throw; Thread.Sleep(500); }
             Device.Start(new Dictionary<string, string> { { "NETWORK", "2" }, { "CD_STORE", "0001" }, { "POS_NO", "90" } });
             Form main = Device.Screen<MainForm>();
             Assert.Equal("샘플마트", Device.Text(main, "compNameLabel"));

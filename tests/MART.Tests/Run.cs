@@ -76,12 +76,12 @@ namespace MART.Tests
         }
 
         /// <summary>Answers the program's first-start boxes with Return until it accepts a connection on port.</summary>
-        public static void WaitListening(Process p, int port, int seconds = 60)
+        public static void WaitListening(Process p, int port)
         {
             for (int i = 0; ; i++)
             {
                 try { using (new TcpClient("127.0.0.1", port)) return; }
-                catch (SocketException) { if (i >= seconds || p.HasExited) throw; }
+                catch (SocketException) { if (i >= 60 || p.HasExited) throw; }
                 Xdo("mousemove --polar 0 0 key Return");
                 Thread.Sleep(1000);
             }
