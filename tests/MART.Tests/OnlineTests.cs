@@ -97,8 +97,7 @@ namespace MART.Tests
         [Fact]
         public void StockTakingIsAddedUpInTheDb()
         {
-            // warehouse codes are three characters (the screen cuts them out of "[001] 창고")
-            StoreServer.Query("UPDATE MS_STORE SET YMD_SILSA = '" + StoreServer.Today + "' WHERE CD_STORE = '0001'; UPDATE MS_CODE SET CD_CODE = '001' WHERE CD_KIND = '58';" +
+            StoreServer.Query("UPDATE MS_STORE SET YMD_SILSA = '" + StoreServer.Today + "' WHERE CD_STORE = '0001';" +
                 "INSERT INTO SL_SILSA (CD_STORE, YM_SILSA, CD_WAREHOUSE, CD_GOODS, QTY_STOCK, YN_SILSA) VALUES ('0001', '" + StoreServer.Today.Substring(0, 6) + "', '001', '" + Snack + "', 45, 'N')");
             Form f = Open<SilsaForm>(Online(), "silsaFormShow");
             Assert.Equal("[001] 창고", Device.Text(f, "warehouseComboBox"));

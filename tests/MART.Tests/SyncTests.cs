@@ -60,7 +60,7 @@ namespace MART.Tests
             Environment.SetEnvironmentVariable("STUB_LOG", log);
             StoreServer.Query("INSERT INTO MS_SAWON (CD_STORE, CD_SAWON, NM_SAWON, NO_PASSWORD, YN_USE, EMP_WORK, YN_AUTHORITY) VALUES ('0001', '000007', '김직원', '3A363E2D', 'Y', '1111111114', 'Y');" +
                 "UPDATE MS_STORE SET YMD_SILSA = '" + Today + "' WHERE CD_STORE = '0001';" +
-                "INSERT INTO SL_SILSA (CD_STORE, YM_SILSA, CD_WAREHOUSE, CD_GOODS, QTY_STOCK, YN_SILSA) VALUES ('0001', '" + Today.Substring(0, 6) + "', '01', '" + Snack + "', 45, 'N')");
+                "INSERT INTO SL_SILSA (CD_STORE, YM_SILSA, CD_WAREHOUSE, CD_GOODS, QTY_STOCK, YN_SILSA) VALUES ('0001', '" + Today.Substring(0, 6) + "', '001', '" + Snack + "', 45, 'N')");
             var settings = new Dictionary<string, string> { { "CD_STORE", "0001" }, { "PDA_GUBUN", "3" }, { "SALE_MEMBER", "0" } };
             Device.Start(settings);
             Form f = Open();
@@ -92,7 +92,7 @@ namespace MART.Tests
         }
 
         static readonly string NowText = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-        static string[] BuyH(string ymd) { return new[] { "NEW_BUY_H.0001" + ymd + "0001.txt", Device.Row("0001", ymd, "0001", "0", "000001", "01", "0", "909", "9091", "0", "8000", "10000", "0", "", "", "0001", NowText, "90", "0", "0", "150", "0") }; }
+        static string[] BuyH(string ymd) { return new[] { "NEW_BUY_H.0001" + ymd + "0001.txt", Device.Row("0001", ymd, "0001", "0", "000001", "001", "0", "909", "9091", "0", "8000", "10000", "0", "", "", "0001", NowText, "90", "0", "0", "150", "0") }; }
         static string[] BuyD(string ymd) { return new[] { "NEW_BUY_D.0001" + ymd + "0001.txt", Device.Row("0001", ymd, "0001", Snack, "새우깡", "N", "1000", "909.09", "10", "0", "909", "9091", "0", "10000", "1300", "봉", "1", "10", "800", "0", "150", "0", "0", "", ""),
             Device.Row("0001", ymd, "0001", Cola, "코카콜라", "N", "1500", "1363.64", "2", "0", "272", "2728", "0", "3000", "2500", "병", "1", "0", "0", "0", "0", "0", "0", "", "") }; }
         static string[] SaleH(string ymd) { return new[] { "NEW_SALE_H.txt", Device.Row("0001", ymd, "90", "0001", "S", "5100", "3200", "0", "0", "5100", "0", "0", "0", "0", "0", "0", "0", "0", "4636", "464", "0", "0000000001", "0001", NowText, NowText, "") }; }
@@ -110,7 +110,7 @@ namespace MART.Tests
                 new[] { "NEW_ORDER_REQUEST.txt", Device.Row("0001", "1", Snack, "새우깡", "봉", "3", "800", "1200", "0001", Now14), Device.Row("0001", "1", Cola, "코카콜라", "병", "5", "1500", "2500", "0001", Now14) },
                 new[] { "NEW_UNITAMT.txt", Device.Row("0001", Snack, "새우깡", "봉", "1300", "850", "34.62", "20", "1", "0001", Now12, "0101", "000001", "농심대리점", "010101", "N"),
                     Device.Row("0001", Cola, "코카콜라", "병", "2600", "1500", "42.31", "5", "1", "0001", Now12, "0101", "000002", "코카콜라", "02", "N") },
-                new[] { "NEW_SILSA.txt", Device.Row("0001", Today.Substring(0, 6), "01", Snack, "새우깡", "봉", "1200", "800", "45", "40", "-5", "0001", Now14, Today) },
+                new[] { "NEW_SILSA.txt", Device.Row("0001", Today.Substring(0, 6), "001", Snack, "새우깡", "봉", "1200", "800", "45", "40", "-5", "0001", Now14, Today) },
                 BuyH(Today), BuyD(Today), SaleH(Today), SaleD(Today),
                 new[] { "NEW_BOXGOODS.txt", Device.Row("0001", "8809999000011", "", Snack, "", "", "12", "0001", Now12), Device.Row("0001", "8809999000028", "", Cola, "", "", "6", "0001", Now12) },
                 new[] { "NEW_SPC_REQUEST.txt", Device.Row("0001", "0", Snack, "새우깡", "1000", "0001", Now14, "90"), Device.Row("0001", "0", Cola, "코카콜라", "2000", "0001", Now14, "90") },

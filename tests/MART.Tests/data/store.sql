@@ -12,15 +12,16 @@ VALUES ('0000', '1000000000', '본사', '김대표', '02-000-0000', '서울', '�
        ('0001', '1234567890', '샘플마트', '홍사장', '02-123-4567', '서울시 중구', '샘플마트', '감사합니다',
         overlay(repeat('0', 300) placing '33' from 251), 1000, 10, 16, 13);
 
+-- POS numbers (kind 01, NM_CODE1: the PDA's POS number 90 is registered); warehouses (kind 58) have three-character codes.
 -- Point codes (kinds 05, 09): NM_CODE2 '1' saves points, NM_CODE3 '1' by percent of cash (NM_CODE4),
 -- cash receipt (NM_CODE6), card (NM_CODE8) and credit (NM_CODE12).
 INSERT INTO MS_CODE (CD_STORE, CD_KIND, CD_CODE, NM_CODE1, NM_CODE2, NM_CODE3, NM_CODE4, NM_CODE6, NM_CODE8, NM_CODE12, DS_STATUS) VALUES
-  ('0001', '01', '01', '현금', '', '', '', '', '', '', '0'),
+  ('0001', '01', '90', '90', '', '', '', '', '', '', '0'),
   ('0001', '02', '01', '신용카드', '', '', '', '', '', '', '0'),
   ('0001', '05', '01', '일반회원', '1', '1', '1', '1', '1', '1', '0'),
   ('0001', '09', '01', '일반매출처', '1', '1', '1', '1', '1', '1', '0'),
   ('0001', '11', '301', '현금매입', '', '3', '', '', '', '', '0'),
-  ('0001', '58', '01', '창고', '', '', '', '', '', '', '0');
+  ('0001', '58', '001', '창고', '', '', '', '', '', '', '0');
 
 INSERT INTO MS_PRINT_H (CD_STORE, DS_PRINT, CD_TEMPLATE, NM_TEMPLATE, YN_USE) VALUES ('0001', '1', 1, '기본라벨', 'Y');
 
