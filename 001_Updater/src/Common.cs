@@ -469,7 +469,8 @@ namespace  Updater
                 iniValList[0].AppendChild(tmpElement);
                 // Re-inserts the CONFIGURE element after the document element's last child. When
                 // CONFIGURE is a direct child of the root, this moves it to the end of the root.
-                this.xmlD.DocumentElement.InsertAfter(iniValList[0], this.xmlD.DocumentElement.LastChild);
+                if (iniValList[0] != this.xmlD.DocumentElement)
+                    this.xmlD.DocumentElement.InsertAfter(iniValList[0], this.xmlD.DocumentElement.LastChild);
             }
             this.xmlD.Save(iniFileDir);
             // The 100 ms pause runs only after a new key element was added.
