@@ -55,6 +55,7 @@ namespace Updater{
 		public void ReadOpen(string FileName){
 			myStream = new FileStream(FileName, FileMode.OpenOrCreate, FileAccess.Read);
 			myReader = new StreamReader(myStream, Encoding.Default);
+			goRead = true;
 		}
 	
 		public string ReadLine(){
