@@ -25,6 +25,7 @@ namespace Updater
 		private FileList[] fileList;
 		private bool dateCompareBool = true;
 		private string updatePassword = "";
+		private bool appStarted = false;
 
 		private string serverURL = "";
 		private string localPath = "";
@@ -378,6 +379,9 @@ namespace Updater
 
 		private void appStart()
 		{
+			if(appStarted) return;
+			appStarted = true;
+
 			if(ftpClient != null) ftpClient.Close();
 
 			string pgName = currentPath + @"\MART_PDA_CE50";
