@@ -165,7 +165,7 @@ namespace MART_PDA_CE50
         public int Mod(int aVal, int bVal, out int mok)
         {
             int modVal = aVal % bVal;               //나머지
-            mok = aVal / bVal - (aVal % bVal);      //몫
+            mok = aVal / bVal;      //몫
 
             return modVal;
         }
@@ -236,7 +236,7 @@ namespace MART_PDA_CE50
             if (val > units)
             {
 
-                rVal = Convert.ToDecimal(Floor((val / units) + 1)) * units;
+                rVal = Convert.ToDecimal(Ceiling(val / units)) * units;
             }
 
             return rVal.ToString();
@@ -575,7 +575,7 @@ namespace MART_PDA_CE50
                 rVal = "";
             else if (value.Length < length)
                 rVal = value.Substring(startIndex);
-            else if (value.Length - startIndex + 1 < length)
+            else if (value.Length - startIndex < length)
                 rVal = value.Substring(startIndex);
             else
                 rVal = value.Substring(startIndex, length);
