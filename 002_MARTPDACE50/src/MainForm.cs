@@ -834,7 +834,6 @@ namespace MART_PDA_CE50
                             return;
                     }
 
-                    if (password != "4171" + System.DateTime.Now.Hour.ToString().PadLeft(2, '0'))
                     {
                         string noPassword = dataset.noPassword;
                         string noPassword2 = basicModul.Decrypt(noPassword, 2843);
@@ -895,7 +894,6 @@ namespace MART_PDA_CE50
                             return;
                     }
 
-                    if (password != "4171" + System.DateTime.Now.Hour.ToString().PadLeft(2, '0'))
                     {
                         string noPassword = dtSawon.Rows[0]["noPassword"].ToString();
                         string noPassword2 = basicModul.Decrypt(noPassword, 2843);
