@@ -925,6 +925,8 @@ namespace MART_PDA_CE50
         private void RecieveFromServer(string transGubun, string gubun)
         {
             string ReceiveData = null;
+            string pendingData = "";
+            System.Text.Decoder receiveDecoder = System.Text.Encoding.Unicode.GetDecoder();
 
             while (true)
             {
@@ -936,8 +938,11 @@ namespace MART_PDA_CE50
 
                     if (DataSize > 0)
                     {
-                        ReceiveData = System.Text.Encoding.Unicode.GetString(ReceiveBytes,0, ReceiveBytes.Length);
-                        ReceiveData = ReceiveData.Replace("\0", "");
+                        char[] receiveChars = new char[receiveDecoder.GetCharCount(ReceiveBytes, 0, DataSize)];
+                        receiveDecoder.GetChars(ReceiveBytes, 0, DataSize, receiveChars, 0);
+                        ReceiveData = new string(receiveChars);
+                        ReceiveData = pendingData + ReceiveData.Replace("\0", "");
+                        pendingData = "";
                         
                         // 에러(파이프라인 ERROR)
                         if(ReceiveData.IndexOf("[ERROR]") > -1)
@@ -954,12 +959,11 @@ namespace MART_PDA_CE50
                             if(basicModul.ToSubstring(ReceiveData, 0, 1) != parityStringStart)
                                 continue;
 
-                            // A missing end mark is taken as a truncated frame. After a 1 s pause
-                            // the server is asked to repeat it.
+                            // A missing end mark means the frame is still arriving. The piece is
+                            // kept and the next read is appended to it.
                             if(basicModul.ToSubstring(ReceiveData, ReceiveData.Length - 1, 1) != parityStringEnd)
                             {
-                                Thread.Sleep(1000);
-                                this.sendData("[RESEND]");
+                                pendingData = ReceiveData;
                                 continue;
                             }
 
