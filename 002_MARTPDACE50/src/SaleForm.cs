@@ -1027,6 +1027,9 @@ namespace MART_PDA_CE50
     private void SaleForm_Closing(object sender, System.ComponentModel.CancelEventArgs e)
     {
       m_Scanner.ScannerDataEvent -= new ScannerDataDelegate(OnScanData);
+      if (sec1timer != null)
+        sec1timer.Enabled = false;
+      sec60timer.Enabled = false;
     }
     #endregion
 
@@ -1250,7 +1253,7 @@ namespace MART_PDA_CE50
       // new one. Mode 2 also adds one to its quantity.
       if (StaticClass.saleGoodsDup == 1 || StaticClass.saleGoodsDup == 2)
       {
-        DataRow[] findrows = listDataTable.Select("cdStore = '" + StaticClass.cdStore + "' AND ymdSale = '" + ymdSale + "' AND noPos = '" + StaticClass.pdaNo + "' AND noSeq = '" + noSeq + "' AND cdGoods = '" + barcode + "'");
+        DataRow[] findrows = listDataTable.Select("cdStore = '" + StaticClass.cdStore + "' AND ymdSale = '" + ymdSale + "' AND noPos = '" + noPos + "' AND noSeq = '" + noSeq + "' AND cdGoods = '" + barcode + "'");
         if (findrows.Length > 0)
         {
           gridRowCount = basicModul.ToInt(findrows[0]["seq"]);
@@ -1431,12 +1434,12 @@ namespace MART_PDA_CE50
 
         // The new row's seq is one above the current highest for this slip. Row deletion renumbers
         // seq as 1..n, so seq-1 can be used as a grid index.
-        gridRowCount = basicModul.ToInt(listDataTable.Compute("MAX(seq)", "cdStore = '" + StaticClass.cdStore + "' AND  ymdSale = '" + ymdSale + "' AND noPos = '" + StaticClass.pdaNo + "' AND noSeq = '" + noSeq + "'"), 0);
+        gridRowCount = basicModul.ToInt(listDataTable.Compute("MAX(seq)", "cdStore = '" + StaticClass.cdStore + "' AND  ymdSale = '" + ymdSale + "' AND noPos = '" + noPos + "' AND noSeq = '" + noSeq + "'"), 0);
         gridRowCount = gridRowCount + 1;
         DataRow newRow = listDataTable.NewRow();
         newRow["cdStore"] = StaticClass.cdStore;
         newRow["ymdSale"] = ymdSale;
-        newRow["noPos"] = StaticClass.pdaNo;
+        newRow["noPos"] = noPos;
         newRow["noSeq"] = noSeq;
         newRow["seq"] = gridRowCount;
         newRow["dsSale"] = dsSale;
