@@ -764,6 +764,13 @@ namespace MART_PDA_CE50
 		{
 			// The handler is removed so the scanner stops calling into a form that has closed.
 			m_Scanner.ScannerDataEvent -= new ScannerNet.ScannerDataDelegate(OnScanData);
+			if(sec1timer != null)
+			{
+				sec1timer.Enabled = false;
+				sec1timer.Dispose();
+			}
+			sec60timer.Enabled = false;
+			sec60timer.Dispose();
 		}
 
 		#region 바코드텍스트박스 - barcodeTextBox_KeyDown(), 상품명텍스트박스 - goodsNameTextBox_KeyPress(), 바코드텍스트박스 - barcodeTextBox_TextChanged()
@@ -1011,7 +1018,7 @@ namespace MART_PDA_CE50
 				#endregion
 				{
 					#region 행사상품 아님
-					this.prSaleTextBox.ReadOnly = false;
+					this.prSaleTextBox.ReadOnly = basicModul.ToSubstring(StaticClass.empWork,2,1) == "0";
 					#region 행사상품 임시 테이블 가져오기
 					if(StaticClass.network == "2")
 					{
