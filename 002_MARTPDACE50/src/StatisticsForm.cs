@@ -547,6 +547,13 @@ namespace MART_PDA_CE50
             this.Close();
         }
 
+        private void StatisticsForm_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            if (sec1timer != null)
+                sec1timer.Enabled = false;
+            sec60timer.Enabled = false;
+        }
+
         /// <summary>
         /// Clean up any resources being used.
         /// </summary>
@@ -1072,6 +1079,7 @@ namespace MART_PDA_CE50
             this.Text = "StatisticsForm";
             this.TopMost = true;
             this.Load += new System.EventHandler(this.StatisticsForm_Load);
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.StatisticsForm_Closing);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.StatisticsForm_KeyDown);
             this.statisticsPanel.ResumeLayout(false);
             this.ResumeLayout(false);
