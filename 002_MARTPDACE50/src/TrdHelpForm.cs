@@ -245,6 +245,12 @@ namespace MART_PDA_CE50
         } // private void listDataGrid_Click(object sender, System.EventArgs e)
 
 //---------------------------------------------------------------
+        private void name01Button_Click(object sender, System.EventArgs e)
+        {
+            searchChosung('A');
+        }
+
+//---------------------------------------------------------------
         private void name02Button_Click(object sender, System.EventArgs e)
         {
             searchChosung('가', '나');
@@ -627,6 +633,7 @@ namespace MART_PDA_CE50
             this.name01Button.Size = new System.Drawing.Size(31, 29);
             this.name01Button.TabIndex = 0;
             this.name01Button.Text = "A";
+            this.name01Button.Click += new System.EventHandler(this.name01Button_Click);
 
             // 
             // name02Button
