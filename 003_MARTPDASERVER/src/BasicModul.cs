@@ -191,7 +191,7 @@ namespace MART_PDA_SERVER
         public int Mod(int aVal, int bVal, out int mok)
         {
             int remainder = aVal % bVal;
-            mok = aVal / bVal - aVal % bVal;
+            mok = aVal / bVal;
             return remainder;
         }
 
