@@ -148,8 +148,7 @@ namespace MART_PDA_SERVER
         }
         /// <summary>
         /// Wraps the core stored-procedure call with every parameter set to Input. The returned
-        /// DataSet holds one table, or is empty when the call failed, because Tables.Add is given a
-        /// null table.
+        /// DataSet holds one table, or is empty when the call returned no table.
         /// </summary>
         public DataSet DBExecuteStoredProcedure(string connectString, string storedProcedureName, string[] parameterName, ref string[] parameterValue, SqlDbType[] parameterType, string tableName, ref string returnCode, ref string returnValue)
         {
@@ -160,23 +159,25 @@ namespace MART_PDA_SERVER
                 parameterDirection[i] = ParameterDirection.Input;
             DataTable dataTable = DBExecuteStoredProcedureDataTable(connectString, storedProcedureName, parameterName, ref parameterValue, parameterDirection, parameterType, tableName, ref returnCode, ref returnValue);
             DataSet dataSet = new DataSet();
-            dataSet.Tables.Add(dataTable);
+            if (dataTable != null)
+                dataSet.Tables.Add(dataTable);
             return dataSet;
         }
 
         /// <summary>
-        /// The casts need rows whose ItemArray is really string[], otherwise they throw out of this
-        /// method. Output values are written back into parameterValueDataRow.
+        /// Each row item is converted to its string form before the call. Output values are
+        /// written back into parameterValueDataRow.
         /// </summary>
         public DataSet DBExecuteStoredProcedure(string connectString, string storedProcedureName, DataRow parameterNameDataRow, ref DataRow parameterValueDataRow, ParameterDirection[] parameterDirection, SqlDbType[] parameterType, string tableName, ref string returnCode, ref string returnValue)
         {
-            string[] parameterName = (string[])parameterNameDataRow.ItemArray;
-            string[] parameterValue = (string[])parameterValueDataRow.ItemArray;
+            string[] parameterName = Array.ConvertAll<object, string>(parameterNameDataRow.ItemArray, Convert.ToString);
+            string[] parameterValue = Array.ConvertAll<object, string>(parameterValueDataRow.ItemArray, Convert.ToString);
             DataTable dataTable = DBExecuteStoredProcedureDataTable(connectString, storedProcedureName, parameterName,
                 ref parameterValue, parameterDirection, parameterType, tableName, ref returnCode, ref returnValue);
             parameterValueDataRow.ItemArray = parameterValue;
             DataSet dataSet = new DataSet();
-            dataSet.Tables.Add(dataTable);
+            if (dataTable != null)
+                dataSet.Tables.Add(dataTable);
             return dataSet;
         }
 
@@ -184,7 +185,8 @@ namespace MART_PDA_SERVER
         {
             DataTable dataTable = DBExecuteStoredProcedureDataTable(connectString, storedProcedureName, parameterName, ref parameterValue, parameterDirection, parameterType, tableName, ref returnCode, ref returnValue);
             DataSet dataSet = new DataSet();
-            dataSet.Tables.Add(dataTable);
+            if (dataTable != null)
+                dataSet.Tables.Add(dataTable);
             return dataSet;
         }
         /// <summary>
@@ -203,8 +205,8 @@ namespace MART_PDA_SERVER
         }
         public DataTable DBExecuteStoredProcedureDataTable(string connectString, string storedProcedureName, DataRow parameterNameDataRow, ref DataRow parameterValueDataRow, ParameterDirection[] parameterDirection, SqlDbType[] parameterType, string tableName, ref string returnCode, ref string returnValue)
         {
-            string[] parameterName = (string[])parameterNameDataRow.ItemArray;
-            string[] parameterValue = (string[])parameterValueDataRow.ItemArray;
+            string[] parameterName = Array.ConvertAll<object, string>(parameterNameDataRow.ItemArray, Convert.ToString);
+            string[] parameterValue = Array.ConvertAll<object, string>(parameterValueDataRow.ItemArray, Convert.ToString);
             DataTable dataTable = DBExecuteStoredProcedureDataTable(connectString, storedProcedureName, parameterName,
                 ref parameterValue, parameterDirection, parameterType, tableName, ref returnCode, ref returnValue);
             parameterValueDataRow.ItemArray = parameterValue;
@@ -293,7 +295,8 @@ namespace MART_PDA_SERVER
         {
             DataSet dataSet = new DataSet();
             DataTable dataTable = DBExecuteSQLDataTable(connectString, SQL, parameterName, parameterValue, tableName, ref returnCode, ref returnValue);
-            dataSet.Tables.Add(dataTable);
+            if (dataTable != null)
+                dataSet.Tables.Add(dataTable);
             
             return dataSet;
         }
