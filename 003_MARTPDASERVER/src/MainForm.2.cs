@@ -153,7 +153,7 @@ namespace MART_PDA_SERVER
 					"         ,'0' AS DS_STATUS       " + "\n" +
 					"  FROM  MS_PRINT_H T1     " + "\n" +
 					"  WHERE  T1.CD_STORE = @cdStore       " + "\n" +
-					"      AND (T1.CD_STORE = @cdStore OR @cdKind = '')       " + "\n" +
+					"      AND ('PN' = @cdKind OR @cdKind = '')       " + "\n" +
 					"      AND  T1.YN_USE = 'Y'  " + "\n" +
 					"  ORDER BY  CD_STORE ASC," + "\n" +
 					"            CD_KIND ASC," + "\n" +
@@ -708,6 +708,7 @@ namespace MART_PDA_SERVER
 					"   AND (T1.DS_ORDER = '0') " + "\n" +
 					"   AND  T1.DS_STEP = '0' " + "\n" +
 					"   AND (T1.NO_BUY_REF IS NULL  OR  T1.NO_BUY_REF = '') " + "\n" +
+					"   AND  T5.DS_TRDPL IN ('B','M')" + "\n" +
 					" ORDER BY T1.CD_STORE, T1.YMD_ORDER, T1.NO_ORDER  " + "\n";
 			
 				string[] colName	= {"cdStore"	,"ymdOrder"	,"noOrder"	,"cdGoods"	,"orderDays"	};
