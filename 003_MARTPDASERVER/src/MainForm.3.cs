@@ -225,9 +225,8 @@ namespace MART_PDA_SERVER
                 sql += "    FROM (SELECT  LEFT(ISNULL(T2.CD_CLASS,''),2) AS CD_CLASS,\n";
                 
                 sql += "                   CONVERT(VARCHAR,SUM(ISNULL(T1.AMT_SALE,0))) AS AMT_SALE,";
-                // Here NULL sales count as 1 for the zero test but as 0 in the division below. A
-                // category whose only rows are NULL passes the test and then divides by zero.
-                sql += "                  CASE WHEN  SUM(ISNULL(AMT_SALE,1)) = 0 THEN\n";
+                // NULL sales count as 0 both in the zero test and in the division below.
+                sql += "                  CASE WHEN  SUM(ISNULL(AMT_SALE,0)) = 0 THEN\n";
                 sql += "                    '0'\n";
                 sql += "                  ELSE \n";
                 sql += "                     CONVERT(VARCHAR,CONVERT(NUMERIC(12,2),ROUND(((SUM(ISNULL(AMT_SALE,0)) - SUM(ISNULL(AMT_BUY,0))) / SUM(ISNULL(AMT_SALE,0))) * 100, 2)))\n";
@@ -376,10 +375,9 @@ namespace MART_PDA_SERVER
                     sql += "            ,T3.PR_BUY AS LAST_PR_BUY \n";
                     sql += "            ,T3.PR_SALE AS LAST_PR_SALE\n";
 
-                    // In online mode, stock comes from a database function evaluated with
-                    // @cdGoods. When @cdGoods is empty, every row gets the stock computed for that
-                    // empty code.
-                    sql += "           ,dbo.GETSTOCKCOUNT(@cdStore, @cdGoods, CONVERT(VARCHAR(8),GETDATE(),112)) AS QTY_STOCK\n";
+                    // In online mode, stock comes from a database function evaluated with each
+                    // row's own goods code.
+                    sql += "           ,dbo.GETSTOCKCOUNT(@cdStore, T1.CD_GOODS, CONVERT(VARCHAR(8),GETDATE(),112)) AS QTY_STOCK\n";
 
                     sql += "           ,T1.PR_SALE_PROFIT, T1.CD_THROW \n";
                     sql += "           ,ISNULL(T1.RATE_INCENTIVES,0) AS RATE_INCENTIVES\n";
@@ -578,7 +576,7 @@ namespace MART_PDA_SERVER
                     // Incoming transfers match goods through the receiving store's code, while
                     // outgoing transfers match through the sending store.
                     sql += "                     MS_GOODS AS G ON T.CD_STORE_RECEIVE = G.CD_STORE AND T.CD_GOODS = G.CD_GOODS\n";
-                    sql += "               WHERE  T.CD_STORE = @cdStore ";
+                    sql += "               WHERE  T.CD_STORE_RECEIVE = @cdStore ";
                     sql += "                AND  T.YMD_TRANS BETWEEN LEFT(CONVERT(VARCHAR(8), GETDATE(), 112),6)+'01' AND CONVERT(VARCHAR(8), GETDATE(), 112)";
                     sql += "                   AND  T.DS_STATUS = 'R'";
                     sql += "       GROUP BY  G.CD_GOODS_T \n";
