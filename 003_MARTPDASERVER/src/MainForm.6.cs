@@ -257,18 +257,26 @@ namespace MART_PDA_SERVER
 				// 현재 수행중인 작업 목록 보여주기
 				if(viewGridCheckBox.Checked)
 				{
-					DataRow dr = listDataTable.NewRow();
-					dr["dateTime"] = dateTime;
-					dr["gubun"] = gubun;
-					dr["pdaNo"] = pdaNo;
-					dr["message"] = message;
-					listDataTable.Rows.Add(dr);
+					// The bound table is changed only on the UI thread.
+					MethodInvoker addRow = delegate
+					{
+						DataRow dr = listDataTable.NewRow();
+						dr["dateTime"] = dateTime;
+						dr["gubun"] = gubun;
+						dr["pdaNo"] = pdaNo;
+						dr["message"] = message;
+						listDataTable.Rows.Add(dr);
 					
-					// 20건씩만 보여주기
-					if(listDataTable.Rows.Count > 20)
-						listDataTable.Rows[0].Delete();
+						// 20건씩만 보여주기
+						if(listDataTable.Rows.Count > 20)
+							listDataTable.Rows[0].Delete();
 					
-					setListDataTable();
+						setListDataTable();
+					};
+					if(this.InvokeRequired)
+						this.Invoke(addRow);
+					else
+						addRow();
 				}
 				
 				// 문자열 조합하기
