@@ -573,6 +573,7 @@ namespace MART_PDA_SERVER
 						+"  ON   T4.CD_STORE  = T5.CD_STORE "
 						+"  AND  T4.YMD_ORDER = T5.YMD_ORDER "
 						+"  AND  T4.NO_ORDER  = T5.NO_ORDER "
+						+"  AND  T1.CD_GOODS  = T5.CD_GOODS "
 						+" WHERE  T1.CD_STORE = @cdStore "
 						+"   AND  T1.YMD_BUY  = @ymdBuy "
 						+"   AND  T1.NO_BUY   = @noBuy "
@@ -909,7 +910,7 @@ namespace MART_PDA_SERVER
 				// TOP 1 together with the ORDER BY picks the special price with the lowest DS_SPC,
 				// then the lowest NO_SPC. The match can be by goods code, by trading partner code
 				// or by class code. The percentage types take the rate off the MS_GOODS price of
-				// the matched code.
+				// the goods in cdGoods.
 				query = " SELECT  TOP 1 T1.* "
 						+"     FROM (SELECT  T1.DS_SPC, "
 						+"                   T1.NO_SPC, "
@@ -930,7 +931,7 @@ namespace MART_PDA_SERVER
 						+"                              AND  T2.CD_GOODS IN (@cdGoods, @cdTrdpl, @cdClass) " // 상품코드, 거래선코드, 분류코드
 						+" INNER JOIN "
 						+"                  MS_GOODS T3 ON  T2.CD_STORE = T3.CD_STORE "
-						+"                             AND  T2.CD_GOODS = T3.CD_GOODS "
+						+"                             AND  T3.CD_GOODS = @cdGoods "
 						+"           WHERE  T1.CD_STORE = @cdStore "
 						+"              AND  @ymdBuy BETWEEN T1.DT_FROM_BUY AND T1.DT_TO_BUY "
 						+"          ) T1 " 
