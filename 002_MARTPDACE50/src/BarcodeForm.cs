@@ -345,6 +345,9 @@ namespace MART_PDA_CE50
 		{
 			// Detaches the scanner handler so scan events no longer reach a closed form.
 			m_Scanner.ScannerDataEvent -= new ScannerDataDelegate(OnScanData);
+			if (sec1timer != null)
+				sec1timer.Enabled = false;
+			sec60timer.Enabled = false;
 		}
 
 		private void closePictureBox_Click(object sender, System.EventArgs e)

@@ -569,6 +569,9 @@ namespace MART_PDA_CE50
         {
             // Detaches from the shared scanner event so a closed form no longer receives scans.
             m_Scanner.ScannerDataEvent -= new ScannerDataDelegate(OnScanData);		
+            if (sec1timer != null)
+                sec1timer.Enabled = false;
+            sec60timer.Enabled = false;
         }
 
         private void closePictureBox_Click(object sender, System.EventArgs e)

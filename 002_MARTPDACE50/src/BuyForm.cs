@@ -1250,6 +1250,9 @@ namespace MART_PDA_CE50
 		{
 			// Detaches the scanner handler so a scan after closing does not reach a disposed form.
 			m_Scanner.ScannerDataEvent -= new ScannerNet.ScannerDataDelegate(OnScanData);
+			if (sec1timer != null)
+				sec1timer.Enabled = false;
+			sec60timer.Enabled = false;
 		}
 
 		private void closePictureBox_Click(object sender, System.EventArgs e)

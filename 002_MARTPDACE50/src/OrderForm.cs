@@ -782,6 +782,9 @@ namespace MART_PDA_CE50
 		{
             // 스캐너 소멸
             m_Scanner.ScannerDataEvent -= new ScannerDataDelegate(OnScanData);
+            if (sec1timer != null)
+                sec1timer.Enabled = false;
+            sec60timer.Enabled = false;
         }
 
 		private void closePictureBox_Click(object sender, System.EventArgs e)

@@ -804,6 +804,9 @@ namespace MART_PDA_CE50
         private void SilsaForm_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             m_Scanner.ScannerDataEvent -= new ScannerNet.ScannerDataDelegate(this.OnScanData);
+            if (sec1timer != null)
+                sec1timer.Enabled = false;
+            sec60timer.Enabled = false;
         }
 
         private void closePictureBox_Click(object sender, System.EventArgs e)

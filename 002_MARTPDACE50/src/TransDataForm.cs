@@ -463,6 +463,13 @@ namespace MART_PDA_CE50
 		
 		}
 
+		private void TransDataForm_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+		{
+			if (sec1timer != null)
+				sec1timer.Enabled = false;
+			sec60timer.Enabled = false;
+		}
+
 		private void stopConnect()
 		{
 			if (SocketClient != null) SocketClient.Close();
@@ -3427,6 +3434,7 @@ namespace MART_PDA_CE50
             this.Text = "TransDataForm";
             this.TopMost = true;
             this.Load += new System.EventHandler(this.TransDataForm_Load);
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.TransDataForm_Closing);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TransDataForm_KeyDown);
             this.upPanel.ResumeLayout(false);
             this.downPanel.ResumeLayout(false);
