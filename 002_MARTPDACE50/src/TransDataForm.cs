@@ -680,6 +680,8 @@ namespace MART_PDA_CE50
         private void RecieveFromServer()
         {
             string ReceiveData = null;
+            string pendingData = "";
+            Decoder receiveDecoder = Encoding.Unicode.GetDecoder();
 
             String gubun = "";
             String StatisticsGubun = "";
@@ -695,11 +697,10 @@ namespace MART_PDA_CE50
                     if (nBytes > 0)
                     {
                         // 버퍼의 문자를 문자열로 바꾼다.
-                        ReceiveData = Encoding.Unicode.GetString(buffer, 0, buffer.Length);
-
-                        // Unicode decoding of the unused zeroed tail yields '\0' characters, which
-                        // would otherwise break the IndexOf and Trim checks below.
-                        ReceiveData = ReceiveData.Replace("\0", "");
+                        char[] receiveChars = new char[receiveDecoder.GetCharCount(buffer, 0, nBytes)];
+                        receiveDecoder.GetChars(buffer, 0, nBytes, receiveChars, 0);
+                        ReceiveData = pendingData + new string(receiveChars).Replace("\0", "");
+                        pendingData = "";
 
                         // An [ERROR] anywhere ends the session in either direction; the loop
                         // breaks and the socket is closed after it.
@@ -715,7 +716,7 @@ namespace MART_PDA_CE50
 
                             // In upload mode the frame markers are stripped without checking,
                             // unlike download mode, which checks the first and last character and
-                            // asks for a resend.
+                            // waits for the rest of the frame.
                             ReceiveData = ReceiveData.Replace(parityStringStart, "").Replace(parityStringEnd, "");
 
                             // The server asked for the last frame again; sendRowString holds the
@@ -1259,10 +1260,11 @@ namespace MART_PDA_CE50
                             {
                                 continue;
                             }
+                            // Without the end marker the frame is still arriving: the piece is
+                            // kept and the next read is appended to it.
                             else if (basicModul.ToSubstring(ReceiveData, ReceiveData.Length - 1, 1) != parityStringEnd)
                             {
-                                Thread.Sleep(1000);
-                                sendData("[RESEND]");
+                                pendingData = ReceiveData;
                                 continue;
                             }
 
