@@ -11,6 +11,7 @@ namespace MART_PDA_CE50 {
 		public void ReadOpen(String FileName) {
 			myStream = new FileStream(FileName, FileMode.OpenOrCreate, FileAccess.Read);
 			myReader = new StreamReader(myStream, System.Text.Encoding.Default);
+			goRead = true;
 		}
 		public String ReadLine() {
 			String tmpLine;
