@@ -241,7 +241,7 @@ CREATE FUNCTION dbo.GETSTOCKCOUNT(cdStore varchar, cdGoods varchar, ymd varchar)
                       AND T.YMD_TRANS BETWEEN left(ymd, 6) || '01' AND ymd), 0)
        + coalesce((SELECT sum(T.QTY_TRANS * CASE WHEN G.QTY_NEPUM = 0 THEN 1 ELSE G.QTY_NEPUM END) FROM SL_TRANS_D T
                      JOIN MS_GOODS G ON T.CD_STORE_RECEIVE = G.CD_STORE AND T.CD_GOODS = G.CD_GOODS
-                    WHERE T.CD_STORE = cdStore AND G.CD_GOODS_T = cdGoods AND T.DS_STATUS = 'R'
+                    WHERE T.CD_STORE_RECEIVE = cdStore AND G.CD_GOODS_T = cdGoods AND T.DS_STATUS = 'R'
                       AND T.YMD_TRANS BETWEEN left(ymd, 6) || '01' AND ymd), 0) $$;
 
 -- Time-slot code of a sale: its hour, "00" to "23" (the slots of the quick report).
