@@ -218,6 +218,8 @@ namespace MART.Tests
             string slip = StoreServer.Today + "0001";
             Assert.Equal("4 " + slip, Cell("SELECT DS_STEP + ' ' + NO_BUY_REF FROM SL_ORDER_H"));
             Assert.Equal("2", Cell("SELECT COUNT(*) FROM SL_BUY_D WHERE NO_BUY = '0001'"));
+            // a second order line: each slip line still comes once when the slip is opened again
+            StoreServer.Query("INSERT INTO SL_ORDER_D (CD_STORE, YMD_ORDER, NO_ORDER, CD_GOODS, PR_ORDER, QTY_ORDER) VALUES ('0001', '" + StoreServer.Today + "', '0001', '" + Cola + "', 1500, 1)");
 
             Device.Click(buy, "trdSearchPictureBox");
             Form help = Device.Screen<TrdHelpForm>();

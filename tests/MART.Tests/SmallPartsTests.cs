@@ -59,6 +59,8 @@ namespace MART.Tests
             Assert.Equal("new Updater.exe", File.ReadAllText(Path.Combine(pda, "Update02/Updater.exe")));
             Assert.Matches("<UPDATE_DATE>\\d{4}\\.\\d\\d\\.\\d\\d \\d\\d:\\d\\d:\\d\\d</UPDATE_DATE>", File.ReadAllText(Path.Combine(pda, "Configure.xml")));
             Assert.Contains("CreateProcess " + pda + "/MART_PDA_CE50.exe", Run.Read(log));
+            // started once: closing the window after the start does not start it again
+            Assert.Single(Run.Read(log).Split('\n'), l => l.Contains("CreateProcess"));
         }
 
         [Fact]

@@ -61,6 +61,7 @@ namespace MART.Tests
             StoreServer.Query("INSERT INTO MS_SAWON (CD_STORE, CD_SAWON, NM_SAWON, NO_PASSWORD, YN_USE, EMP_WORK, YN_AUTHORITY) VALUES ('0001', '000007', '김직원', '3A363E2D', 'Y', '1111111114', 'Y');" +
                 "UPDATE MS_STORE SET YMD_SILSA = '" + Today + "' WHERE CD_STORE = '0001';" +
                 "INSERT INTO SL_SILSA (CD_STORE, YM_SILSA, CD_WAREHOUSE, CD_GOODS, QTY_STOCK, YN_SILSA) VALUES ('0001', '" + Today.Substring(0, 6) + "', '001', '" + Snack + "', 45, 'N')");
+            StoreServer.ManyGoods();
             var settings = new Dictionary<string, string> { { "CD_STORE", "0001" }, { "PDA_GUBUN", "3" }, { "SALE_MEMBER", "0" } };
             Device.Start(settings);
             Form f = Open();
@@ -73,6 +74,7 @@ namespace MART.Tests
                 new[] { "SL_ORDER_H", "1" }, new[] { "SL_ORDER_D", "1" }, new[] { "MS_SPC_D", "1" }, new[] { "MS_GOODSCLASS", "4" }, new[] { "MS_GOODSPOSITION", "2" }, new[] { "QUICK_REPORT", "" } })
                 Assert.True(file[1] == "" ? Device.DbFile(file[0] + ".txt").Length > 30 : Device.DbFile(file[0] + ".txt").Length == int.Parse(file[1]), file[0] + Device.DbFile(file[0] + ".txt").Length);
             Assert.Equal("1200", Field("MS_GOODS_" + Snack + "0-" + Cola + "0.txt", 0, 4));
+            Assert.Equal(42, Device.DbFile("MS_GOODS_" + Snack + "0-" + Cola + "0.txt").Length);
             Assert.Equal("45.00", Field("SILSA_GOODS_" + Snack + "0-" + Snack + "0.txt", 0, 4));
 
             // the next transfer the same day: only the goods changed since the full download
