@@ -1,5 +1,5 @@
 // Stands in for the RoundCornerProject control library, which the server names only in a `using`
-// (MainForm.3.cs) and never calls; a namespace needs one type to exist, so it holds no members.
+// (MainForm.ReportAndGoods.cs) and never calls; a namespace needs one type to exist, so it holds no members.
 namespace RoundCornerProject
 {
     internal static class RoundCorner
