@@ -94,53 +94,53 @@ namespace MART_PDA_CE50
         }
         public void SendKey(System.Windows.Forms.Keys key)
         {
-            int keyeCode = 0;
+            int keyCode = 0;
             switch (key)
             {
                 case Keys.Enter:
-                    keyeCode = 13;
+                    keyCode = (int)Keys.Enter;
                     break;
                 case Keys.Back:
-                    keyeCode = 8;
+                    keyCode = (int)Keys.Back;
                     break;
                 case Keys.Delete:
-                    keyeCode = (int)Keys.Delete;
+                    keyCode = (int)Keys.Delete;
                     break;
                 case Keys.D0:
-                    keyeCode = (int)Keys.D0;
+                    keyCode = (int)Keys.D0;
                     break;
                 case Keys.D1:
-                    keyeCode = (int)Keys.D1;
+                    keyCode = (int)Keys.D1;
                     break;
                 case Keys.D2:
-                    keyeCode = (int)Keys.D2;
+                    keyCode = (int)Keys.D2;
                     break;
                 case Keys.D3:
-                    keyeCode = (int)Keys.D3;
+                    keyCode = (int)Keys.D3;
                     break;
                 case Keys.D4:
-                    keyeCode = (int)Keys.D4;
+                    keyCode = (int)Keys.D4;
                     break;
                 case Keys.D5:
-                    keyeCode = (int)Keys.D5;
+                    keyCode = (int)Keys.D5;
                     break;
                 case Keys.D6:
-                    keyeCode = (int)Keys.D6;
+                    keyCode = (int)Keys.D6;
                     break;
                 case Keys.D7:
-                    keyeCode = (int)Keys.D7;
+                    keyCode = (int)Keys.D7;
                     break;
                 case Keys.D8:
-                    keyeCode = (int)Keys.D8;
+                    keyCode = (int)Keys.D8;
                     break;
                 case Keys.D9:
-                    keyeCode = (int)Keys.D9;
+                    keyCode = (int)Keys.D9;
                     break;
                 case Keys.PageUp:
-                    keyeCode = (int)Keys.Decimal;
+                    keyCode = (int)Keys.Decimal;
                     break;
             }
-            byte enc = Convert.ToByte(keyeCode);
+            byte enc = Convert.ToByte(keyCode);
             keybd_event(enc, 0, 0, 0);
             keybd_event(enc, 0, 0xa, 0);
         }

@@ -126,11 +126,11 @@ namespace MART_PDA_CE50
 
             // CardState is a char array, so it is turned into a string before it is compared with
             // the status texts.
-            string aa = new string(p_status.CardState);
+            string cardState = new string(p_status.CardState);
             // When the card is missing or not joined to a network, the bar width is set to 0 and
             // only the background box stays visible.
-            if (aa.CompareTo("NOT INSERTED") == 0
-                || aa.CompareTo("NOT ASSOCIATED") == 0)//무선카드를 자판기(PDA)에 삽입이 안됐거나 무선네트워크에 연결이 안된 상태
+            if (cardState.CompareTo("NOT INSERTED") == 0
+                || cardState.CompareTo("NOT ASSOCIATED") == 0)//무선카드를 자판기(PDA)에 삽입이 안됐거나 무선네트워크에 연결이 안된 상태
             {//무선연결이 안됐을때
                 wlanPictureBox.Width = 0;
             }

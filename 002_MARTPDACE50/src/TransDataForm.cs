@@ -197,9 +197,9 @@ namespace MART_PDA_CE50
             WLAN_STATUS Status = new WLAN_STATUS();
 
             Wlan.GetCurrentAPInfo(ref Status);
-            String sSate = new String(Status.CardState);
+            String cardState = new String(Status.CardState);
 
-            if (sSate.CompareTo("NOT INSERTED") == 0 || sSate.CompareTo("NOT ASSOCIATED") == 0)
+            if (cardState.CompareTo("NOT INSERTED") == 0 || cardState.CompareTo("NOT ASSOCIATED") == 0)
             {
                 wlanPictureBox.Width = 0;
             }

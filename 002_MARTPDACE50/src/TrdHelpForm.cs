@@ -345,14 +345,14 @@ namespace MART_PDA_CE50
                 int totalCount = listDataTable.Rows.Count;
                 for (int i = 0; i < totalCount; i++)
                 {
-                    string nkmmNm = listDataTable.Rows[i]["nmTrdpl"].ToString();
-                    if (nkmmNm.Length > 0)
+                    string nmTrdpl = listDataTable.Rows[i]["nmTrdpl"].ToString();
+                    if (nmTrdpl.Length > 0)
                     {
                         // Codes 65 to 122 are the ASCII range 'A' to 'z'. In that case the first
                         // name starting with such a character is chosen.
                         if (searchedChosung >= 65 && searchedChosung <= 122)
                         {
-                            if (nkmmNm[0] >= 65 && nkmmNm[0] <= 122)
+                            if (nmTrdpl[0] >= 65 && nmTrdpl[0] <= 122)
                             {
                                 listDataGrid.CurrentRowIndex = i;
                                 listDataGrid.Focus();
@@ -367,7 +367,7 @@ namespace MART_PDA_CE50
                             // consonant's base syllable. Because names are sorted, this lands at
                             // the start of that consonant's block. For 다, "대한" matches but "나무"
                             // does not. If no name is that late, the selection does not move.
-                            if (nkmmNm[0] >= searchedChosung)
+                            if (nmTrdpl[0] >= searchedChosung)
                             {
                                 listDataGrid.CurrentRowIndex = i;
                                 listDataGrid.Focus();
@@ -440,8 +440,8 @@ namespace MART_PDA_CE50
                         // such as "ㄹㄷ". It matches anywhere inside the consonants derived from a
                         // name.
                         int findIndex = -1;
-                        string nkmmNm = "";
-                        string ynNkmm = "";
+                        string nmTrdpl = "";
+                        string nmChosung = "";
                         int totalCount = listDataTable.Rows.Count;
                         for (int i = 0; i < totalCount; i++)
                         {
@@ -456,11 +456,11 @@ namespace MART_PDA_CE50
                                     break;
                             }
 
-                            nkmmNm = listDataTable.Rows[i]["nmTrdpl"].ToString();
-                            ynNkmm = firstChar(nkmmNm);
-                            if (nkmmNm.Length > 0)
+                            nmTrdpl = listDataTable.Rows[i]["nmTrdpl"].ToString();
+                            nmChosung = firstChar(nmTrdpl);
+                            if (nmTrdpl.Length > 0)
                             {
-                                if (ynNkmm.IndexOf(search) > -1)
+                                if (nmChosung.IndexOf(search) > -1)
                                 {
                                     findIndex = i;
                                     break;
