@@ -212,13 +212,13 @@ namespace MART_PDA_SERVER
 
         public string Insert(string val,int index,string insertString)
         {
-            string Rolult = "";
+            string result = "";
             if (val.Length >= index)
-                Rolult = val.Insert(index, insertString);
+                result = val.Insert(index, insertString);
             else
-                Rolult = val;
+                result = val;
 
-            return Rolult;
+            return result;
 
         }
         public bool IsNumeric(object value)

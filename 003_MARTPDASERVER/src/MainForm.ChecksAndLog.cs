@@ -9,7 +9,7 @@ namespace MART_PDA_SERVER
 {
 	public partial class MainForm : System.Windows.Forms.Form
 	{
-		private long ConnectedSockedCount = 0;
+		private long ConnectedSocketCount = 0;
 
 		/*
 		#############################################################################

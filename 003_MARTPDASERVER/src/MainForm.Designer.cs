@@ -51,7 +51,7 @@ namespace MART_PDA_SERVER
 		private TcpListener ServerTCPListner;
 		private Socket TCPListnerAcceptSocket;
 		/// <summary>
-		/// Each connection's socket and reading thread, keyed by ConnectedSockedCount at accept.
+		/// Each connection's socket and reading thread, keyed by ConnectedSocketCount at accept.
 		/// </summary>
 		private Hashtable HTSocketHolder = new Hashtable();
 		private Hashtable HTThreadHolder = new Hashtable();
@@ -100,7 +100,7 @@ namespace MART_PDA_SERVER
 
 		/// <summary>
 		/// Accepts each PDA connection and starts its ReadingServerSocket thread, which takes its
-		/// socket from HTSocketHolder under the current ConnectedSockedCount.
+		/// socket from HTSocketHolder under the current ConnectedSocketCount.
 		/// </summary>
 		private void WaitingForClient()
 		{
@@ -112,12 +112,12 @@ namespace MART_PDA_SERVER
 					lock (HTSocketHolder)
 					{
 						TCPListnerAcceptSocket = acceptSocket;
-						ConnectedSockedCount++;
-						HTSocketHolder[ConnectedSockedCount] = acceptSocket;
+						ConnectedSocketCount++;
+						HTSocketHolder[ConnectedSocketCount] = acceptSocket;
 
 						Thread readingThread = new Thread(new ThreadStart(ReadingServerSocket));
 						readingThread.IsBackground = true;
-						HTThreadHolder[ConnectedSockedCount] = readingThread;
+						HTThreadHolder[ConnectedSocketCount] = readingThread;
 						readingThread.Start();
 					}
 

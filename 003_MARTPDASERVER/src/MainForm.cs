@@ -25,7 +25,7 @@ namespace MART_PDA_SERVER {
 
             // Client 당 Thread 를 함수로 생성
             // 서버소켓 찾는다. 해당번호 찾기
-            long currentIndex = ConnectedSockedCount;   // 연결된게 하나이므로 count하면 해당 pda번호가 나옴.
+            long currentIndex = ConnectedSocketCount;   // 연결된게 하나이므로 count하면 해당 pda번호가 나옴.
 
             Socket currentSocket = (Socket)HTSocketHolder[currentIndex];
 
