@@ -940,8 +940,7 @@ namespace MART_PDA_CE50
                     {
                         char[] receiveChars = new char[receiveDecoder.GetCharCount(ReceiveBytes, 0, DataSize)];
                         receiveDecoder.GetChars(ReceiveBytes, 0, DataSize, receiveChars, 0);
-                        ReceiveData = new string(receiveChars);
-                        ReceiveData = pendingData + ReceiveData.Replace("\0", "");
+                        ReceiveData = pendingData + new string(receiveChars).Replace("\0", "");
                         pendingData = "";
                         
                         // 에러(파이프라인 ERROR)

@@ -765,12 +765,8 @@ namespace MART_PDA_CE50
 			// The handler is removed so the scanner stops calling into a form that has closed.
 			m_Scanner.ScannerDataEvent -= new ScannerNet.ScannerDataDelegate(OnScanData);
 			if(sec1timer != null)
-			{
 				sec1timer.Enabled = false;
-				sec1timer.Dispose();
-			}
 			sec60timer.Enabled = false;
-			sec60timer.Dispose();
 		}
 
 		#region 바코드텍스트박스 - barcodeTextBox_KeyDown(), 상품명텍스트박스 - goodsNameTextBox_KeyPress(), 바코드텍스트박스 - barcodeTextBox_TextChanged()

@@ -521,18 +521,9 @@ namespace MART_PDA_CE50
 		private void SpcRequestForm_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			m_Scanner.ScannerDataEvent -= new ScannerNet.ScannerDataDelegate(this.OnScanData);
-			if(sec1timer!=null)
-			{
+			if(sec1timer != null)
 				sec1timer.Enabled = false;
-				sec1timer.Tick -= new EventHandler(this.OnSec1timerEvent);
-				sec1timer.Dispose();
-			}
-			if(sec60timer!=null)
-			{
-				sec60timer.Enabled = false;
-				sec60timer.Tick -= new EventHandler(this.OnSec60timerEvent);
-				sec60timer.Dispose();
-			}
+			sec60timer.Enabled = false;
 		}
 
 		private void closePictureBox_Click(object sender, System.EventArgs e)
