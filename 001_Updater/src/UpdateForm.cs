@@ -108,8 +108,8 @@ namespace Updater
 			{
 				ftpClient.Server = serverURL;
 				ftpClient.RemotePath = subUrl;
-				ftpClient.Username = "ftpuser";
-				ftpClient.Password = "FTP_PASSWORD_PLACEHOLDER";
+				ftpClient.Username = common.ConfigureXmlRead("FTP_USER");
+				ftpClient.Password = common.ConfigureXmlRead("FTP_PASSWORD");
 				ftpClient.Timeout = 30;
 				ftpClient.Port = 21;
 				ftpClient.Login();

@@ -347,7 +347,8 @@ namespace MART_PDA_CE50
 			m_Scanner.ScannerDataEvent -= new ScannerDataDelegate(OnScanData);
 			if (sec1timer != null)
 				sec1timer.Enabled = false;
-			sec60timer.Enabled = false;
+			if (sec60timer != null)
+				sec60timer.Enabled = false;
 		}
 
 		private void closePictureBox_Click(object sender, System.EventArgs e)
@@ -673,6 +674,8 @@ namespace MART_PDA_CE50
 					sound = new Sound("\\Windows\\StartUp.wav");
 					sound.Play();
 
+					// A product with no stored row starts with an empty quantity.
+					this.qtyPrintTextBox.Text = "";
 					statusLabel.Text = "미등록 상품";
 				}
 				else

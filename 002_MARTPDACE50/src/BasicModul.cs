@@ -1050,6 +1050,8 @@ namespace MART_PDA_CE50
                 sr = new StreamReader(fs, Encoding.Default);
                 string[] sLine = null;
                 bool isExistSection = false;
+                int sectionIndex = -1;
+                bool isWritten = false;
 
                 int readIndex = 0;
 
@@ -1058,7 +1060,7 @@ namespace MART_PDA_CE50
                     sLine = sr.ReadLine().Trim().Split('=');
 
                     // front section
-                    if (sLine[0].Trim() == section) isExistSection = true;
+                    if (sLine[0].Trim() == section) { isExistSection = true; sectionIndex = readIndex; }
                     else
                     {
                         // last section Check
@@ -1068,7 +1070,7 @@ namespace MART_PDA_CE50
                     //Key값 비교
                     if (sLine[0].Trim() == key && isExistSection)
                     {
-                        if (sLine.Length >= 2) sLine[1] = value;
+                        if (sLine.Length >= 2) { sLine[1] = value; isWritten = true; }
                     }
 
                     if (sLine.Length >= 2)
@@ -1077,6 +1079,10 @@ namespace MART_PDA_CE50
                         ht.Add(readIndex, sLine[0]);
                     readIndex++;
                 }
+                // A key the file does not hold yet goes first in its section, or with a new
+                // section at the end of the file.
+                if (!isWritten && sectionIndex >= 0) ht[sectionIndex] = ht[sectionIndex] + Environment.NewLine + key + "=" + value;
+                else if (!isWritten) ht.Add(readIndex, section + Environment.NewLine + key + "=" + value);
                 // 파일닫기
                 sr.Close();
                 fs.Close();

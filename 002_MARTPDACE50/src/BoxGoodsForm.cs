@@ -571,7 +571,8 @@ namespace MART_PDA_CE50
             m_Scanner.ScannerDataEvent -= new ScannerDataDelegate(OnScanData);		
             if (sec1timer != null)
                 sec1timer.Enabled = false;
-            sec60timer.Enabled = false;
+            if (sec60timer != null)
+                sec60timer.Enabled = false;
         }
 
         private void closePictureBox_Click(object sender, System.EventArgs e)

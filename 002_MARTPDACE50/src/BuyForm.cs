@@ -1252,7 +1252,8 @@ namespace MART_PDA_CE50
 			m_Scanner.ScannerDataEvent -= new ScannerNet.ScannerDataDelegate(OnScanData);
 			if (sec1timer != null)
 				sec1timer.Enabled = false;
-			sec60timer.Enabled = false;
+			if (sec60timer != null)
+				sec60timer.Enabled = false;
 		}
 
 		private void closePictureBox_Click(object sender, System.EventArgs e)
@@ -2019,9 +2020,9 @@ namespace MART_PDA_CE50
 		{
 			if(listDataTable.Rows.Count > 0 && barcode != "" && prBuyTextBox.Focused) 
 			{
-				// Changing the buy price recomputes the supply price as price / 1.1, and any
-				// difference from the stored price drops the promotion number because the price is
-				// no longer the promotion price.
+				// Changing the buy price recomputes the supply price as price / 1.1 (0 for a bottle
+				// item), and any difference from the stored price drops the promotion number because
+				// the price is no longer the promotion price.
 				string dsGoods = listDataTable.Rows[listDataGrid.CurrentRowIndex]["dsGoods"].ToString();
 				if(dsGoods == "B") prBuyNetTextBox.Text = "0";
 				else 
@@ -2029,9 +2030,8 @@ namespace MART_PDA_CE50
 					decimal prBuyVariant = basicModul.ToDecimal(prBuyTextBox.Text);
 					if(basicModul.ToDecimal(listDataTable.Rows[listDataGrid.CurrentRowIndex]["prBuy"]) != prBuyVariant) listDataTable.Rows[listDataGrid.CurrentRowIndex]["noSpc"] = "";
 					prBuyNetTextBox.Text = basicModul.Round((prBuyVariant / 1.1M), 2).ToString();
-					
-					control2GridData();
 				}
+				control2GridData();
 			}
 		}
 
@@ -3195,7 +3195,7 @@ namespace MART_PDA_CE50
 			this.nmDsPriceLabel.Text			= "";
 			this.nmDsPriceLabel.Tag				= "";
 			this.trdplComboBox.Tag				= "";
-			this.warehouseComboBox.SelectedIndex		= 0;
+			if(this.warehouseComboBox.Items.Count > 0) this.warehouseComboBox.SelectedIndex = 0;
 			this.buyAmtLabel.Text				= "";
 			this.incentivesAmtLabel.Text		= "";
 			this.dcAmtTextBox.Text				= "";

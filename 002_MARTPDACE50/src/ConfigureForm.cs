@@ -778,20 +778,20 @@ namespace MART_PDA_CE50
                         tabControl.SelectedIndex = 2;
                         unityTabPage.Show();
                         // In the wireless modes (index 1 or 2), the full download works with the
-                        // WLAN radio. If the radio is on, it is switched off and nothing else
-                        // happens here. If it is off, it is switched on and timer_Tick starts the
-                        // update after 20 ticks.
+                        // WLAN radio. If the radio is on, the update starts at once. If it is off,
+                        // it is switched on and timer_Tick starts the update after 20 ticks.
                         WLANNet.WLANNet wlanNet = new WLANNet.WLANNet();
 
                         if (wlanNet.GetPowerStatus())
                         {
                             ftpGubun = "0";
-                            wlanNet.PowerOff();
+                            startUpdate();
                         }
                         else
                         {
                             wlanNet.PowerOn();
                             informationLabel.Text = "무선랜을 켜고 있음(20초)";
+                            statusProgressBar.Value = 0;
                             statusProgressBar.Maximum = 20;
                             ftpGubun = "0";
                             // With Interval at 1000 ms and Maximum at 20, the update starts about
@@ -973,6 +973,7 @@ namespace MART_PDA_CE50
                     {
                         wlanNet.PowerOn();
                         informationLabel.Text = "무선랜을 켜고 있음(20초)";
+                        statusProgressBar.Value = 0;
                         statusProgressBar.Maximum = 20;
                         ftpGubun = "1";
                         timer.Enabled = true;
@@ -1049,8 +1050,8 @@ namespace MART_PDA_CE50
                 {
                     ftpClient.Server = serverURL;
                     ftpClient.RemotePath = subUrl;
-                    ftpClient.Username = "ftpuser";
-                    ftpClient.Password = "<FTP_PASSWORD>";
+                    ftpClient.Username = basicModul.ConfigureXmlRead("FTP_USER");
+                    ftpClient.Password = basicModul.ConfigureXmlRead("UNITY_FTP_PASSWORD");
                     ftpClient.Timeout = 30;
                     ftpClient.Port = 21;
                     // Login and the file listing each have their own catch. A failure at either

@@ -625,21 +625,21 @@ namespace MART_PDA_CE50
 
             string sockIP = basicModul.ConfigureXmlRead("SOCKET_IP");
             
-            // A host name resolves to its first address; a failed resolve throws here, outside the
-            // try, and the exception reaches the caller.
-            if (basicModul.UrlType(sockIP) == "IP")
-                ServerIPAddress = IPAddress.Parse(sockIP);
-            else
-                ServerIPAddress = Dns.Resolve(sockIP).AddressList[0];
-
-            // 포트의 설정
-            PORT = Int32.Parse(basicModul.ConfigureXmlRead("SOCKET_PORT"));
-
-            // 서버의 ip 주소 + 포트의 결합 생성 
-            ServerIPEndPoint = new IPEndPoint(ServerIPAddress, PORT);
-
             try
             {
+                // A host name resolves to its first address; a failed resolve or a port that is
+                // not a number ends in the connection failure message below.
+                if (basicModul.UrlType(sockIP) == "IP")
+                    ServerIPAddress = IPAddress.Parse(sockIP);
+                else
+                    ServerIPAddress = Dns.Resolve(sockIP).AddressList[0];
+
+                // 포트의 설정
+                PORT = Int32.Parse(basicModul.ConfigureXmlRead("SOCKET_PORT"));
+
+                // 서버의 ip 주소 + 포트의 결합 생성 
+                ServerIPEndPoint = new IPEndPoint(ServerIPAddress, PORT);
+
                 // 서버에 소켓 접속
                 SocketClient.Connect(ServerIPEndPoint);
 
@@ -1597,9 +1597,9 @@ namespace MART_PDA_CE50
                                         fileDBCreate(gubun, ReceiveData);
 
                                         // The progress bar moves only at file boundaries (every
-                                        // 1000 rows) and in the last 10 rows, which keeps UI
-                                        // thread calls low on large goods tables.
-                                        if (dbRowIndex % fileMaxRowCount == 0) setProgressValue(gubun, dbRowIndex + 1);
+                                        // 1000 rows) before the end and in the last 10 rows, which
+                                        // keeps UI thread calls low on large goods tables.
+                                        if (dbRowIndex % fileMaxRowCount == 0 && dbRowIndex < dbRowLength) setProgressValue(gubun, dbRowIndex + 1);
                                         else if ((dbRowLength - dbRowIndex) < 10) setProgressValue(gubun, dbRowLength);
                                     }
 
@@ -1641,7 +1641,7 @@ namespace MART_PDA_CE50
                                     {
                                         fileDBCreate(gubun, ReceiveData);
 
-                                        if (dbRowIndex % fileMaxRowCount == 0) setProgressValue(gubun, dbRowIndex + 1);
+                                        if (dbRowIndex % fileMaxRowCount == 0 && dbRowIndex < dbRowLength) setProgressValue(gubun, dbRowIndex + 1);
                                         else if ((dbRowLength - dbRowIndex) < 10) setProgressValue(gubun, dbRowLength);
                                     }
 

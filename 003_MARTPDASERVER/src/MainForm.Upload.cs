@@ -2342,7 +2342,7 @@ namespace MART_PDA_SERVER
                             row["cdPosition"].ToString(),
                             row["noSpc"].ToString(),
                             debitSign + row["qtySpc"].ToString(),
-                            row["amtSale"].ToString()
+                            debitSign + row["amtSale"].ToString()
                         };
 
                         dbTools.DBExecuteSQLTrans(query, arg1, arg2, connection, transaction, ref checkStatus, ref errorMessage);

@@ -73,9 +73,7 @@ namespace MART_PDA_SERVER
             string dbName = new BasicModul().ReadIni("공통", "DB_NAME");
             string dbUser = new BasicModul().ReadIni("공통", "DB_USER");
             string dbPort = new BasicModul().ReadIni("공통", "DB_PORT");
-            // The password choice depends only on the user name and the configured address. It
-            // must run after the reads above, and the connection string below depends on it.
-            string dbPassword = (dbUser == "sa" && dbIP.IndexOf("db.example") >= 0) ? "SERVER_DB_PASSWORD" : "LOCAL_DB_PASSWORD";
+            string dbPassword = new BasicModul().ReadIni("공통", "DB_PASSWORD");
             string connect = "";
 
             connect = "server=" + dbIP;
@@ -244,7 +242,7 @@ namespace MART_PDA_SERVER
             if (dr == DialogResult.Cancel)
                 return;
 
-            if (passwordForm.passwordTextBox.Text != "ADMIN_PASSWORD")
+            if (passwordForm.passwordTextBox.Text != basicModul.ReadIni("공통", "ADMIN_PASSWORD"))
             {
                 MessageBox.Show("비밀번호가 일치하지 않습니다", "비밀번호 오류");
                 return;
@@ -286,7 +284,7 @@ namespace MART_PDA_SERVER
             if (dr == DialogResult.Cancel)
                 return;
 
-            if (passwordForm.passwordTextBox.Text != "ADMIN_PASSWORD")
+            if (passwordForm.passwordTextBox.Text != basicModul.ReadIni("공통", "ADMIN_PASSWORD"))
             {
                 MessageBox.Show("비밀번호가 일치하지 않습니다", "비밀번호 오류");
                 return;

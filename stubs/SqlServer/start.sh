@@ -14,8 +14,7 @@ ini() { [ -f "$INI" ] && sed -n "s/^$1=//p" "$INI" | tr -d '\r' | head -1; }
 TDSPORT="${MART_DB_PORT:-$(ini DB_PORT)}"; TDSPORT="${TDSPORT:-1433}"
 DBNAME="$(ini DB_NAME)"; DBNAME="${DBNAME:-MART}"
 DBUSER="$(ini DB_USER)"; DBUSER="${DBUSER:-sa}"
-# MdiForm sends "LOCAL_DB_PASSWORD" unless the address names the company's server.
-DBPASS="LOCAL_DB_PASSWORD"
+DBPASS="$(ini DB_PASSWORD)"
 
 if [ -z "$PGBIN" ]; then apt-get install -y postgresql >/dev/null; PGBIN="$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)"; fi
 asuser() { if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi; }

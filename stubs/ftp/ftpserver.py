@@ -1,6 +1,6 @@
 #!/usr/bin/python3
 # The store's FTP server (live updates and unity goods files), run by Debian's python3-pyftpdlib
-# on this machine: user "ftpuser" with the passwords the Updater and the PDA's ConfigureForm name.
+# on this machine: user "ftpuser" with the passwords of Configure.xml (FTP_PASSWORD, UNITY_FTP_PASSWORD).
 # Usage: /usr/bin/python3 ftpserver.py ROOT [PORT]   (ROOT holds /Update/Mart/Pda/...)
 import fnmatch
 import os

@@ -229,6 +229,8 @@ namespace MART.Tests
             Device.Click(form, "savePictureBox");
             Device.Type(form, "barcodeTextBox", "8802222222222");
             Device.Key(form, "barcodeTextBox", Keys.Enter);
+            Device.Until(() => Device.Text(form, "goodsNameTextBox") == "사이다");
+            Assert.Equal("", Device.Text(form, "qtyPrintTextBox"));    // not the quantity saved for 콜라
             Device.Type(form, "qtyPrintTextBox", "2");
             Device.Key(form, "qtyPrintTextBox", Keys.Enter);
 

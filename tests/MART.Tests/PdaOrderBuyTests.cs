@@ -10,14 +10,14 @@ namespace MART.Tests
     /// <summary>Order request (OrderForm) and purchase / return slips (BuyForm and its helpers) on the local files.</summary>
     public class PdaOrderBuyTests
     {
-        const string Cola = "8801000000011", Beer = "8801000000028", Cider = "8801000000035", Unknown = "8809999999999";
+        const string Cola = "8801000000011", Beer = "8801000000028", Cider = "8801000000035", Bottle = "8801000000042", Unknown = "8809999999999";
 
         // MS_GOODS as the download writes it: cdStore, cdGoods, nmGoods, dsGoods, prSale, dsTax, dsStock, nmUnit, cdTrdpl, prBuy,
         // qtySafety, cdClass, nmSpec, prBottle, lastPrBuy, lastPrSale, qtyStock, ... 23 ynSaleEnd, 26 ynLink, 27 cdGoodsL
-        static string Goods(string code, string name, string prSale, string prBuy, string prBottle)
+        static string Goods(string code, string name, string prSale, string prBuy, string prBottle, string dsGoods = "N")
         {
             string[] f = Enumerable.Repeat("", 28).ToArray();
-            f[0] = "001"; f[1] = code; f[2] = name; f[3] = "N"; f[4] = prSale; f[5] = "1"; f[7] = "EA"; f[8] = "000001"; f[9] = prBuy;
+            f[0] = "001"; f[1] = code; f[2] = name; f[3] = dsGoods; f[4] = prSale; f[5] = "1"; f[7] = "EA"; f[8] = "000001"; f[9] = prBuy;
             f[10] = "10"; f[12] = "1개"; f[13] = prBottle; f[16] = "7"; f[19] = "0"; f[23] = "N"; f[26] = "N";
             return Device.Row(f);
         }
@@ -31,7 +31,7 @@ namespace MART.Tests
                 new[] { "MS_SAWON.txt", Device.Row("001", "000001", "홍길동", Device.Encrypt("1234"), "", "", "", "Y", "", "", "", "", "", "", "", "", "1110000004", "Y", "1") },
                 new[] { "MS_TRD.txt", Device.Row("001", "000001", "가나상사", "B", "0", "0", "0", "F") },
                 new[] { "MS_CODE.txt", Device.Row(code) },
-                new[] { "MS_GOODS_00000000000000-99999999999999.txt", Goods(Cola, "콜라", "1500", "1000", "0"), Goods(Beer, "맥주", "2000", "1100", "100"), Goods(Cider, "사이다", "1400", "900", "0") } }).ToArray());
+                new[] { "MS_GOODS_00000000000000-99999999999999.txt", Goods(Cola, "콜라", "1500", "1000", "0"), Goods(Beer, "맥주", "2000", "1100", "100"), Goods(Cider, "사이다", "1400", "900", "0"), Goods(Bottle, "공병", "0", "100", "0", "B") } }).ToArray());
             return Device.Login("000001", "1234");
         }
 
@@ -131,6 +131,9 @@ namespace MART.Tests
             Device.Scan(Beer);
             Device.Until(() => Device.Text(buy, "goodsNameTextBox") == "맥주");
             Device.Type(buy, "qtyBuyTextBox", "2");
+            Device.Scan(Bottle);
+            Device.Until(() => Device.Text(buy, "goodsNameTextBox") == "공병");
+            Device.Type(buy, "prBuyTextBox", "150");    // a bottle item's new buy price reaches its line
             Device.Find(buy, "barcodeTextBox", Unknown);
             Assert.Contains("미등록 상품", Device.Answer(DialogResult.Yes));
             Form help = Device.Screen<InputGoodsHelpForm>();
@@ -150,9 +153,9 @@ namespace MART.Tests
             string key = "001" + System.DateTime.Now.ToString("yyyyMMdd") + "0001";
             Assert.Equal(new[] { "0/000001/20240105/0001" }, Lines("NEW_BUY_H." + key + ".txt", 3, 4, 13, 14));
             // code / prBuy / prBuyNet / qtyBuy / prSale: the bottle deposit (100) is in both saved prices
-            Assert.Equal(new[] { Cola + "/1000/909.09/6/1500", Beer + "/1100/1009.09/2/2000", Unknown + "/700/636.36/1/1300" },
+            Assert.Equal(new[] { Cola + "/1000/909.09/6/1500", Beer + "/1100/1009.09/2/2000", Bottle + "/150/0/1/0", Unknown + "/700/636.36/1/1300" },
                 Lines("NEW_BUY_D." + key + ".txt", 3, 6, 7, 8, 14));
-            Assert.Equal("1/3", Device.Statistics("매입등록"));
+            Assert.Equal("1/4", Device.Statistics("매입등록"));
 
             PickSupplier(buy);
             Device.Ui(() => ((ComboBox)Device.Get(buy, "buyInformationComboBox")).SelectedIndex = 1);
@@ -165,6 +168,14 @@ namespace MART.Tests
             Assert.Empty(Device.DbFile("NEW_BUY_D." + key + ".txt"));
             Assert.Empty(Device.DbFile("NEW_BUY_H." + key + ".txt"));
             Assert.Equal("0/0", Device.Statistics("매입등록"));
+
+            // a store without a warehouse: cancelling the work starts the slip anew
+            System.IO.File.WriteAllText(System.IO.Path.Combine(Device.Db, "MS_CODE.txt"), "");
+            buy = OpenBuy(menu);
+            Device.Type(buy, "dcAmtTextBox", "500");
+            Device.Click(buy, "cancelPictureBox");
+            Assert.Contains("작업을 취소", Device.Answer(DialogResult.Yes));
+            Device.Until(() => Device.Text(buy, "dcAmtTextBox") == "");
             Device.Stop();
         }
 

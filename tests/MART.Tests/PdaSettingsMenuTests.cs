@@ -136,22 +136,29 @@ namespace MART.Tests
             string updater = Path.Combine(Device.Dir, "Updater.exe"), aside = log + ".Updater.exe";
             // no Updater installed here: the stand-in records the start without running a second program
             if (File.Exists(updater)) File.Move(updater, aside);
-            string oldLog = Environment.GetEnvironmentVariable("STUB_LOG");
+            string oldLog = Environment.GetEnvironmentVariable("STUB_LOG"), oldRadio = Environment.GetEnvironmentVariable("WLAN_STATE");
             Environment.SetEnvironmentVariable("STUB_LOG", log);
+            Environment.SetEnvironmentVariable("WLAN_STATE", log + ".radio");
+            File.WriteAllText(log + ".radio", "power=1\n");
             try
             {
-                Device.Start(Settings("NETWORK", "0"));
-                MainForm main = Device.Screen<MainForm>();
-                Form form = OpenSettings();
-                Device.Click(form, "updateButton");
-                Assert.Contains("업데이트를 진행", Device.Answer(DialogResult.Yes));
-                Device.Until(() => main.IsDisposed);    // the program ends for the Updater
-                Assert.Contains("CreateProcess /Flash Disk/MART_PDA_CE50/Updater.exe", Run.Read(log));
-                Assert.Contains(Device.DbFile("STATISTICS.txt"), l => l.StartsWith("전체받기최종일시†"));
+                // over the cradle, and over the radio when it is on already
+                foreach (string network in new[] { "0", "1" })
+                {
+                    Device.Start(Settings("NETWORK", network));
+                    MainForm main = Device.Screen<MainForm>();
+                    Form form = OpenSettings();
+                    Device.Click(form, "updateButton");
+                    Assert.Contains("업데이트를 진행", Device.Answer(DialogResult.Yes));
+                    Device.Until(() => main.IsDisposed);    // the program ends for the Updater
+                    Assert.Contains(Device.DbFile("STATISTICS.txt"), l => l.StartsWith("전체받기최종일시†"));
+                }
+                Assert.Equal(2, File.ReadAllLines(log).Count(l => l.StartsWith("CreateProcess /Flash Disk/MART_PDA_CE50/Updater.exe")));
             }
             finally
             {
                 Environment.SetEnvironmentVariable("STUB_LOG", oldLog);
+                Environment.SetEnvironmentVariable("WLAN_STATE", oldRadio);
                 if (File.Exists(aside)) File.Move(aside, updater);
                 Device.Stop();
             }
@@ -200,13 +207,26 @@ namespace MART.Tests
 
             Process ftp = Process.Start(new ProcessStartInfo("/usr/bin/python3",
                 "\"" + Path.Combine(Run.Root, "stubs/ftp/ftpserver.py") + "\" \"" + root + "\" 21") { UseShellExecute = false });
+            string oldRadio = Environment.GetEnvironmentVariable("WLAN_STATE");
             try
             {
                 Thread.Sleep(1500);
                 Device.Click(form, "downloadButton");
                 Assert.Contains("통합상품 내려받기가 완료되었습니다", Device.Answer(DialogResult.OK, 60));
+
+                // once more over the radio, which is off: it is switched on, and 20 s later the download runs
+                Environment.SetEnvironmentVariable("WLAN_STATE", Path.Combine(root, "radio.txt"));
+                File.WriteAllText(Path.Combine(root, "radio.txt"), "power=0\n");
+                Set(form, "networkComboBox", 1);
+                Device.Answer(DialogResult.Yes);
+                Device.Click(form, "downloadButton");
+                Assert.Contains("통합상품 내려받기가 완료되었습니다", Device.Answer(DialogResult.OK, 60));
             }
-            finally { Run.Stop(ftp); }
+            finally
+            {
+                Environment.SetEnvironmentVariable("WLAN_STATE", oldRadio);
+                Run.Stop(ftp);
+            }
             string local = Path.Combine(Device.Db, "UNITY_FILE_DB");
             Assert.Equal(new[] { "UNITY_GOODS_1.txt", "UNITY_GOODS_2.txt" }, Directory.GetFiles(local).Select(Path.GetFileName).OrderBy(f => f));
             Assert.Equal("8809876543210†배\n", File.ReadAllText(Path.Combine(local, "UNITY_GOODS_2.txt")));

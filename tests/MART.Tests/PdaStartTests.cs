@@ -1,5 +1,6 @@
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using Xunit;
 
@@ -29,15 +30,21 @@ namespace MART.Tests
             return false;
         }
 
-        [Fact]
-        public void Starts_to_login_and_the_settings_password_opens_the_settings_screen()
+        // the program's build output and Configure.xml, as the install script copies them
+        static string Install(string name)
         {
-            string pda = Path.Combine(Run.TempDir("pda-start"), "Flash Disk", "MART_PDA_CE50");
+            string pda = Path.Combine(Run.TempDir(name), "Flash Disk", "MART_PDA_CE50");
             Directory.CreateDirectory(pda);
-            // the program's build output, as the install script copies it
             foreach (string f in Directory.GetFiles(Path.Combine(Run.Root, "002_MARTPDACE50/bin/Debug")))
                 if (!f.EndsWith(".pdb")) File.Copy(f, Path.Combine(pda, Path.GetFileName(f)));
             File.Copy(Path.Combine(Run.Root, "002_MARTPDACE50/Configure.xml"), Path.Combine(pda, "Configure.xml"));
+            return pda;
+        }
+
+        [Fact]
+        public void Starts_to_login_and_the_settings_password_opens_the_settings_screen()
+        {
+            string pda = Install("pda-start");
             // the device's M3.ini, as the install script lays it (else the program rewrites it and reboots)
             Directory.CreateDirectory("/Flash Disk/Startup");
             if (!File.Exists("/Flash Disk/Startup/M3.ini"))
@@ -67,6 +74,26 @@ namespace MART.Tests
             finally
             {
                 Run.Stop(p);
+            }
+        }
+
+        [Fact]
+        public void A_device_M3_ini_without_the_RESTORE_keys_gets_them_and_the_device_reboots()
+        {
+            string pda = Install("pda-m3ini"), m3 = "/Flash Disk/Startup/M3.ini", shipped = Path.Combine(Run.Root, "stubs/device/Flash Disk/Startup/M3.ini");
+            string text = File.ReadAllText(shipped);
+            File.WriteAllText(m3, text.Substring(0, text.IndexOf("[RESTORE]")));
+            try
+            {
+                Process p = Run.Start(pda, "MART_PDA_CE50.exe", Path.Combine(pda, "stub.log"));
+                Assert.True(Run.WaitAnswering(p, 40));    // the box that tells of the change, then the reboot ends the program
+                Assert.Contains("SetSystemPowerState", Run.Read(Path.Combine(pda, "stub.log")));
+                string[] lines = File.ReadAllLines(m3);
+                Assert.Equal(new[] { "Install=1", "Reset=1" }, lines.SkipWhile(l => l != "[RESTORE]").Skip(1).Take(2).OrderBy(l => l));
+            }
+            finally
+            {
+                File.Copy(shipped, m3, true);
             }
         }
     }

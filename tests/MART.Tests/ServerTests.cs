@@ -20,7 +20,8 @@ namespace MART.Tests
     {
         const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
 
-        // The server in a fresh folder; its CONFIG.INI opens two windows (PDA 90 on 4600, 91 on 4601).
+        // The server in a fresh folder; its CONFIG.INI opens two windows (PDA 90 on 4600, 91 on 4601) and
+        // sets the admin password STORE_ADMIN.
         static string Install(string name)
         {
             string dir = Run.TempDir(name);
@@ -28,7 +29,7 @@ namespace MART.Tests
                 "System.Resources.Extensions.dll", "System.Memory.dll", "System.Buffers.dll",
                 "System.Runtime.CompilerServices.Unsafe.dll", "System.Numerics.Vectors.dll");
             string ini = File.ReadAllText(Path.Combine(Run.Root, "003_MARTPDASERVER/CONFIG.INI"));
-            File.WriteAllText(Path.Combine(dir, "CONFIG.INI"), ini.Replace("PDA수량=10", "PDA수량=2").Replace("포트=40", "포트=46"));
+            File.WriteAllText(Path.Combine(dir, "CONFIG.INI"), ini.Replace("PDA수량=10", "PDA수량=2").Replace("포트=40", "포트=46").Replace("ADMIN_PASSWORD=ADMIN_PASSWORD", "ADMIN_PASSWORD=STORE_ADMIN"));
             return dir;
         }
 
@@ -202,7 +203,7 @@ namespace MART.Tests
                 Assert.Equal(new[] { "비밀번호 확인", "비밀번호 확인", "비밀번호 오류" }, Seen);
                 Assert.DoesNotContain(s.Form.MdiChildren, c => c is ConfigureForm);
 
-                Answer(Pw("ADMIN_PASSWORD"));
+                Answer(Pw("STORE_ADMIN"));
                 s.Call("configure");
                 Form conf = s.Form.MdiChildren.OfType<ConfigureForm>().Single();
                 Assert.Equal("0001 샘플마트 91 4601", string.Join(" ", new[] { "storeCode02Label", "storeName02Label", "noPda02Label", "port02Label" }.Select(n => ((Control)Field(conf, n)).Text)));
@@ -262,7 +263,7 @@ namespace MART.Tests
                     Answer(Box(DialogResult.Yes));
                     s.Call("remotePDAToolStripButton_Click");
                     s.Call("로그폴더열기LToolStripMenuItem_Click");
-                    Answer(Pw("ADMIN_PASSWORD"));
+                    Answer(Pw("STORE_ADMIN"));
                     s.Call("updateSWToolStripButton_Click");
                     Assert.True(s.Form.IsDisposed);
                 }

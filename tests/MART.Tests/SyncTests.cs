@@ -67,6 +67,12 @@ namespace MART.Tests
             Form f = Open();
             Device.Click(f, "transPictureBox");
             Assert.Contains("인증되지 않은 PDA", Device.Answer(DialogResult.No));
+            // a port setting that is no number: the connection failure message
+            string xml = Path.Combine(Device.Dir, "Configure.xml");
+            File.WriteAllText(xml, File.ReadAllText(xml).Replace("<SOCKET_PORT>4000<", "<SOCKET_PORT><"));
+            Device.Call(f, "startConnect");
+            Assert.Contains("통신연결 실패", Device.Answer());
+            File.WriteAllText(xml, File.ReadAllText(xml).Replace("<SOCKET_PORT><", "<SOCKET_PORT>4000<"));
             Assert.Contains("전송이 완료되었습니다", Transfer(f, ""));
             Assert.Contains("SetSystemTime " + DateTime.UtcNow.ToString("yyyy-MM-dd HH"), File.ReadAllText(log));
             Assert.Equal("새우깡 특가", Field("MS_SPC_H.txt", 0, 3));
@@ -74,7 +80,7 @@ namespace MART.Tests
                 new[] { "SL_ORDER_H", "1" }, new[] { "SL_ORDER_D", "1" }, new[] { "MS_SPC_D", "1" }, new[] { "MS_GOODSCLASS", "4" }, new[] { "MS_GOODSPOSITION", "2" }, new[] { "QUICK_REPORT", "" } })
                 Assert.True(file[1] == "" ? Device.DbFile(file[0] + ".txt").Length > 30 : Device.DbFile(file[0] + ".txt").Length == int.Parse(file[1]), file[0] + Device.DbFile(file[0] + ".txt").Length);
             Assert.Equal("1200", Field("MS_GOODS_" + Snack + "0-" + Cola + "0.txt", 0, 4));
-            Assert.Equal(42, Device.DbFile("MS_GOODS_" + Snack + "0-" + Cola + "0.txt").Length);
+            Assert.Equal(1000, Device.DbFile("MS_GOODS_" + Snack + "0-" + Cola + "0.txt").Length);
             Assert.Equal("45.00", Field("SILSA_GOODS_" + Snack + "0-" + Snack + "0.txt", 0, 4));
 
             // the next transfer the same day: only the goods changed since the full download
