@@ -112,8 +112,8 @@ namespace MART.Tests
             Device.Click(m, "nameEntUserControlButton");
             Assert.Equal(1, Device.Ui(() => ((System.Data.DataTable)Device.Get(m, "listDataTable")).Rows.Count));
             Device.Click(m, "okPictureBox");
+            Device.Until(() => Device.Text(f, "trdplComboBox") == "[M0001] 김영희");
             Assert.Equal("1", Device.Get(m, "DsClass"));
-            Assert.Equal("[M0001] 김영희", Device.Text(f, "trdplComboBox"));
             Assert.Equal("A등급", Label(f, "dsPriceUserControlLabel"));
             Device.Click(f, "nextPictureBox");
             Device.Type(f, "barcodeTextBox", "12AB");
@@ -166,6 +166,7 @@ namespace MART.Tests
             Device.Type(m, "keyTextBox", "김영");
             Device.Click(m, "searchPictureBox");
             Device.Click(m, "okPictureBox");
+            Device.Until(() => Device.Text(f, "trdplComboBox") == "[M0001] 김영희");    // the member's slips are listed once the help screen has closed
             Pick(f, "saleInformationComboBox", 1);
             Device.Click(f, "nextPictureBox");
             Assert.Contains("이미 판매된 전표", Device.Answer(DialogResult.Yes));
